@@ -362,6 +362,87 @@ namespace IxreRen
             }
             return false;
         }
+        /// <summary>
+        /// Writes the settings held in the fields readSetting1 fills, with the device clock set
+        /// to clock. The request carries the 0x02 reply's layout shifted by one; TE-03 writes the
+        /// same bytes at address 0x00. Success is an "OK" reply.
+        /// </summary>
+        public bool WriteSetting(DateTime clock)
+        {
+            if (openDevice())
+            {
+                try
+                {
+                    byte[] buffer = new byte[64];
+                    // Byte n of the 0x02 reply goes to buffer[o + n].
+                    int o;
+                    buffer[0] = 0x01;
+                    if (productString == "TE-03")
+                    {
+                        buffer[1] = 0xAA;
+                        buffer[2] = 0x00;  // Address_high
+                        buffer[3] = 0x00;   // Address-low
+                        buffer[4] = 0x38;
+                        o = 4;
+                    }
+                    else
+                    {
+                        buffer[1] = 0x01;
+                        o = 1;
+                    }
+                    buffer[o + 1] = (byte)(channeltemp.unit == "F" ? 1 : 0);
+                    if (channeltemp.alarmSTT && channelhumid.alarmSTT) buffer[o + 2] = 3;
+                    else if (channeltemp.alarmSTT) buffer[o + 2] = 1;
+                    else if (channelhumid.alarmSTT) buffer[o + 2] = 2;
+                    // Limits go in tenths, high byte first; -1.5 is sent as 0xFF, 0xF1.
+                    double[] limits = { channeltemp.alarmMax, channeltemp.alarmMin, channelhumid.alarmMax, channelhumid.alarmMin };
+                    for (int i = 0; i < 4; i++)
+                    {
+                        int v = (int)Math.Round(limits[i] * 10);
+                        buffer[o + 3 + 2 * i] = (byte)(v >> 8);
+                        buffer[o + 4 + 2 * i] = (byte)v;
+                    }
+                    int delay = (int)delay_time;
+                    buffer[o + 11] = (byte)(delay >> 16);
+                    buffer[o + 12] = (byte)(delay >> 8);
+                    buffer[o + 13] = (byte)delay;
+                    buffer[o + 14] = (byte)clock.Second;
+                    buffer[o + 15] = (byte)clock.Minute;
+                    buffer[o + 16] = (byte)clock.Hour;
+                    buffer[o + 17] = (byte)clock.Day;
+                    buffer[o + 18] = (byte)clock.Month;
+                    buffer[o + 19] = (byte)(clock.Year - 2000);
+                    buffer[o + 30] = (byte)(durationDay >> 8);
+                    buffer[o + 31] = (byte)durationDay;
+                    buffer[o + 32] = (byte)durationHour;
+                    buffer[o + 33] = (byte)interval_hour;
+                    buffer[o + 34] = (byte)interval_min;
+                    buffer[o + 35] = (byte)interval_sec;
+                    // A 20-character description leaves no terminator: its 0 lands on the flags
+                    // byte, which is written after it.
+                    mFunction.StrToArray(description, ref buffer, (short)(o + 36));
+                    buffer[o + 56] = (byte)((continu_Memory ? 4 : 0) | (stop_key ? 2 : 0) | (auto_start ? 1 : 0));
+
+                    if (Write(buffer))
+                    {
+                        if (ReadTimeOut(buffer))
+                        {
+                            if (Encoding.ASCII.GetString(buffer, 1, 2) == "OK") return true;
+                        }
+                    }
+                    return false;
+                }
+                catch
+                {
+
+                }
+                finally
+                {
+                    close();
+                }
+            }
+            return false;
+        }
         public bool readSetting2()
         {
             if (openDevice())
@@ -1244,6 +1325,40 @@ namespace IxreRen
             }
             return false;
         }
+        public bool WriteWifi(string ssid, string password)
+        {
+            if (openDevice())
+            {
+                try
+                {
+                    byte[] buffer = new byte[64];
+
+                    buffer[0] = 0x01;
+                    buffer[1] = 0x17;
+                    // The network name gets bytes 2–33 and the password starts at 34, each
+                    // 0-terminated. Only a TH-1W accepts it; other models answer ERROR.
+                    mFunction.StrToArray(ssid, ref buffer, 2);
+                    mFunction.StrToArray(password, ref buffer, 34);
+
+                    if (Write(buffer))
+                    {
+                        if (ReadTimeOut(buffer))
+                        {
+                            return true;
+                        }
+                    }
+                    return false;
+                }
+                catch
+                {
+                }
+                finally
+                {
+                    close();
+                }
+            }
+            return false;
+        }
         public void close()
         {
             // Does nothing when handle is zero, for example after openDevice found no device.
@@ -1383,15 +1498,17 @@ namespace IxreRen
                     offsetT = buffer[1];
                     offsetH = buffer[2];
 
+                    // A byte of 255 is an erased, never-written offset and counts as 0. It is
+                    // tested before the sign conversion, which would otherwise make it -1.
+                    if (offsetT == 255) offsetT = 0;
+                    if (offsetH == 255) offsetH = 0;
+
                     // This undoes the two's-complement encoding that writeOffset applies, so 241
                     // becomes -15. The result stays in tenths, unlike the decimal value
                     // writeOffset takes.
                     if (offsetT > 127) offsetT -= 256;
 
                     if (offsetH > 127) offsetH -= 256;
-
-                    if (offsetT == 255) offsetT = 0;
-                    if (offsetH == 255) offsetH = 0;
 
                     return true;
                 }
@@ -1446,6 +1563,36 @@ namespace IxreRen
             finally
             {
                 close();
+            }
+            return false;
+        }
+
+        public bool WriteSerial(string serial)
+        {
+            if (openDevice())
+            {
+                try
+                {
+                    byte[] buffer = new byte[64];
+                    buffer[0] = 0x01;
+                    buffer[1] = 0x06;
+                    buffer[2] = 0x00;
+                    // The serial gets bytes 3–12, 0-padded. readSetting2 reads it back at 22 and
+                    // ReadSNTH1B at 1.
+                    mFunction.StrToArray(serial, ref buffer, 3);
+                    if (Write(buffer) && ReadTimeOut(buffer))
+                    {
+                        return mFunction.ArrayToStr(ref buffer, 1, 2) == "OK";
+                    }
+                    return false;
+                }
+                catch
+                {
+                }
+                finally
+                {
+                    close();
+                }
             }
             return false;
         }

@@ -130,8 +130,18 @@ namespace IxreRen
         }
         private void settingtoolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            frmSetting frmset = new frmSetting();
-            frmset.ShowDialog();
+            dev.readpass();
+            if (dev.password != null)
+            {
+                Security sec = new Security(dev.password, dev.serial_USB);
+                sec.FormClosed += new FormClosedEventHandler(checkPass_To_Setting);
+                sec.ShowDialog();
+            }
+            else
+            {
+                frmSetting frmset = new frmSetting();
+                frmset.ShowDialog();
+            }
         }
         private void checkPass_To_Setting(object sender, FormClosedEventArgs e)
         {
@@ -167,7 +177,7 @@ namespace IxreRen
             dev.readpass();
             if (dev.password != null)
             {
-                Security sec = new Security(dev.password, dev.serial_number);
+                Security sec = new Security(dev.password, dev.serial_USB);
                 sec.FormClosed += new FormClosedEventHandler(checkPass_To_Read);
                 sec.ShowDialog();
             }
@@ -220,7 +230,8 @@ namespace IxreRen
         }
         private void frmMain_MdiChildActivate(object sender, EventArgs e)
         {
-            ToolStripManager.RevertMerge(toolStrip1);
+            // Mono throws, where .NET returns false, when nothing is merged into toolStrip1.
+            try { ToolStripManager.RevertMerge(toolStrip1); } catch (ArgumentNullException) { }
             frmGraph graph = ActiveMdiChild as frmGraph;
             if (graph != null)
             {
@@ -322,7 +333,7 @@ namespace IxreRen
             dev.readpass();
             if (dev.password != null)
             {
-                Security sec = new Security(dev.password, dev.serial_number);
+                Security sec = new Security(dev.password, dev.serial_USB);
                 sec.FormClosed += new FormClosedEventHandler(checkPass_To_Calib);
                 sec.ShowDialog();
             }

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxreRen.Tests
+{
+    /// <summary>
+    /// Runs test code on one thread with a message loop, as the program runs its forms, and
+    /// answers the modal windows that open meanwhile so that no test waits on one.
+    /// </summary>
+    public static class Ui
+    {
+        static Form host;
+        static readonly HashSet<Form> answered = new HashSet<Form>();
+
+        /// <summary>Texts of the message boxes closed since the last Reset.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Called for each modal window other than a message box; it fills and closes it. While
+        /// it is null such windows are closed as cancelled.
+        /// </summary>
+        public static Action<Form> Answer;
+
+        static readonly object gate = new object();
+
+        // Started on first use, not in a static constructor: the UI thread reads this class's
+        // fields, which would wait for a static constructor still running on the test thread.
+        static void Start()
+        {
+            var ready = new ManualResetEvent(false);
+            // The thread touches no static of Ui before this constructor ends: it would wait on it.
+            Form form = null;
+            var thread = new Thread(() =>
+            {
+                form = new Form { ShowInTaskbar = false, Opacity = 0 };
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => AnswerModals();
+                timer.Start();
+                form.Load += (s, e) => ready.Set();
+                Application.Run(form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            host = form;
+        }
+
+        public static void Reset()
+        {
+            Run(() => { Messages.Clear(); Answer = null; });
+        }
+
+        public static void Run(Action action)
+        {
+            Run<object>(() => { action(); return null; });
+        }
+
+        public static T Run<T>(Func<T> func)
+        {
+            lock (gate)
+                if (host == null)
+                    Start();
+            Exception error = null;
+            T result = default(T);
+            host.Invoke(new MethodInvoker(() =>
+            {
+                try { result = func(); }
+                catch (Exception ex) { error = ex; }
+            }));
+            if (error != null)
+                throw new TargetInvocationException(error);
+            return result;
+        }
+
+        /// <summary>Lets the UI thread handle its events (timers, workers' results) for a while.</summary>
+        public static void Pump(int milliseconds)
+        {
+            Thread.Sleep(milliseconds);
+            Run(() => Application.DoEvents());
+        }
+
+        /// <summary>Waits until cond is true on the UI thread, or fails after the timeout.</summary>
+        public static void WaitFor(Func<bool> cond, int timeoutMs = 20000)
+        {
+            var end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!Run(cond))
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("condition not met in time");
+                Thread.Sleep(50);
+            }
+        }
+
+        static void AnswerModals()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f == host || !f.Visible || !f.Modal || answered.Contains(f))
+                    continue;
+                answered.Add(f);
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(f));
+                    f.Close();
+                }
+                else if (Answer != null)
+                    Answer(f);
+                else
+                    f.Close();
+            }
+        }
+    }
+}
