@@ -1790,7 +1790,8 @@ namespace IxreRen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.AutoSize = true;
+            // Not AutoSize: Mono never lays out the docked chart and anchored boxes of an AutoSize
+            // form that is already larger than its content, as this maximized window is.
             this.ClientSize = new System.Drawing.Size(784, 562);
             this.Controls.Add(this.ckbShowZ);
             this.Controls.Add(this.ckbShowY);

@@ -143,9 +143,10 @@ namespace IxreRen
                 }
                
                 string timeDay = "";
-                if (localDT.AddSeconds(dev.intervalTime * i).Day - 1 != 0)
+                int days = (localDT.AddSeconds(dev.intervalTime * i) - localDT).Days;
+                if (days != 0)
                 {
-                    timeDay = (localDT.AddSeconds(dev.intervalTime * i).Day - 1) + " day(s)  " + localDT.AddSeconds(dev.intervalTime * i).ToString("HH:mm:ss");
+                    timeDay = days + " day(s)  " + localDT.AddSeconds(dev.intervalTime * i).ToString("HH:mm:ss");
                 }
                 else
                 {

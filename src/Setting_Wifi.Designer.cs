@@ -35,7 +35,7 @@ namespace IxreRen
             // txtName
             // 
             this.txtName.BackColor = System.Drawing.Color.AliceBlue;
-            this.txtName.Location = new System.Drawing.Point(170, 20);
+            this.txtName.Location = new System.Drawing.Point(210, 20);
             this.txtName.MaxLength = 31;
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(200, 22);
@@ -54,7 +54,7 @@ namespace IxreRen
             // txtPassword
             // 
             this.txtPassword.BackColor = System.Drawing.Color.AliceBlue;
-            this.txtPassword.Location = new System.Drawing.Point(170, 60);
+            this.txtPassword.Location = new System.Drawing.Point(210, 60);
             this.txtPassword.MaxLength = 29;
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(200, 22);
@@ -63,7 +63,7 @@ namespace IxreRen
             // btnWrite
             // 
             this.btnWrite.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnWrite.Location = new System.Drawing.Point(238, 104);
+            this.btnWrite.Location = new System.Drawing.Point(278, 104);
             this.btnWrite.Name = "btnWrite";
             this.btnWrite.Size = new System.Drawing.Size(132, 40);
             this.btnWrite.TabIndex = 4;
@@ -77,7 +77,7 @@ namespace IxreRen
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.ClientSize = new System.Drawing.Size(394, 162);
+            this.ClientSize = new System.Drawing.Size(434, 162);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.lblPassword);

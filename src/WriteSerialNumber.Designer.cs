@@ -33,7 +33,7 @@ namespace IxreRen
             // txtSerial
             // 
             this.txtSerial.BackColor = System.Drawing.Color.AliceBlue;
-            this.txtSerial.Location = new System.Drawing.Point(170, 20);
+            this.txtSerial.Location = new System.Drawing.Point(210, 20);
             this.txtSerial.MaxLength = 10;
             this.txtSerial.Name = "txtSerial";
             this.txtSerial.Size = new System.Drawing.Size(160, 22);
@@ -42,7 +42,7 @@ namespace IxreRen
             // btnWrite
             // 
             this.btnWrite.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnWrite.Location = new System.Drawing.Point(198, 62);
+            this.btnWrite.Location = new System.Drawing.Point(238, 62);
             this.btnWrite.Name = "btnWrite";
             this.btnWrite.Size = new System.Drawing.Size(132, 40);
             this.btnWrite.TabIndex = 2;
@@ -56,7 +56,7 @@ namespace IxreRen
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.ClientSize = new System.Drawing.Size(354, 120);
+            this.ClientSize = new System.Drawing.Size(394, 120);
             this.Controls.Add(this.lblSerial);
             this.Controls.Add(this.txtSerial);
             this.Controls.Add(this.btnWrite);

@@ -726,7 +726,12 @@ namespace IxreRen
         private void websiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (atm == false)
-                System.Diagnostics.Process.Start("http://www.logger-vendor.example/");
+            {
+                // With no browser to open the address (no xdg-open under Mono), Process.Start
+                // throws, and that would stop the program.
+                try { System.Diagnostics.Process.Start("http://www.logger-vendor.example/"); }
+                catch (System.ComponentModel.Win32Exception) { }
+            }
             else return;
         }
         private void openToolStripMenuItem_Click(object sender, EventArgs e)

@@ -600,17 +600,18 @@ namespace IxreRen
                 }
 
 
-                // Mark indices are remapped to the rotated order. With maxIndex[0] = 100 and
-                // lastIndex = 400, a mark at 40 becomes 439 and a mark at 150 becomes 50.
+                // Mark indices are remapped to the rotated order, so each still points at its
+                // sample. With maxIndex[0] = 100 and lastIndex = 400, a mark at 40 becomes 440 and a
+                // mark at 150 becomes 49.
                 for (int i = 0; i < dev.channels[0].markdown.Count; i++)
                 {
                     if (dev.channels[0].markdown[i] < maxIndex[0])
                     {
-                        dev.channels[0].markdown[i] = dev.channels[0].markdown[i] + lastIndex - 1;
+                        dev.channels[0].markdown[i] = dev.channels[0].markdown[i] + lastIndex;
                     }
                     else
                     {
-                        dev.channels[0].markdown[i] = dev.channels[0].markdown[i] - maxIndex[0];
+                        dev.channels[0].markdown[i] = dev.channels[0].markdown[i] - maxIndex[0] - 1;
                     }
                 }
 

@@ -125,13 +125,17 @@ namespace IxreRen
                 timeZone.id = tzCollection[i].Id;
                 timeZone.name = tzCollection[i].DisplayName;
                 cbbTimezone.Items.Add(timeZone);
-                if (timeZone.id == dev.time_zoneId)
-                {
-                    cbbTimezone.SelectedIndex = i;
-                }
             }
             cbbTimezone.DisplayMember = "name";
             cbbTimezone.ValueMember = "id";
+            for (int j = 0; j < tzCollection.Count; j++)
+            {
+                if (tzCollection[j].Id == dev.time_zoneId)
+                {
+                    cbbTimezone.SelectedIndex = j;
+                    break;
+                }
+            }
 
             // readpass keeps the four bytes as read, so a shorter password ends in zero bytes.
             txtPassword.Text = (dev.password ?? "").TrimEnd('\0');

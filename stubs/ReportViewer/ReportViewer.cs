@@ -92,10 +92,10 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>Processes the report into what RefreshReport shows.</summary>
-        internal void Process(out Dictionary<string, string> parameters, out Dictionary<string, List<Dictionary<string, object>>> rows, out string image)
+        internal (Dictionary<string, string> parameters, Dictionary<string, List<Dictionary<string, object>>> rows, string image) Process()
         {
             XDocument d = Definition();
-            parameters = new Dictionary<string, string>();
+            var parameters = new Dictionary<string, string>();
             foreach (XElement p in Declared(d))
             {
                 string name = (string)p.Attribute("Name"), value;
@@ -108,7 +108,7 @@ namespace Microsoft.Reporting.WinForms
                 }
                 parameters[name] = value;
             }
-            rows = new Dictionary<string, List<Dictionary<string, object>>>();
+            var rows = new Dictionary<string, List<Dictionary<string, object>>>();
             foreach (XElement set in All(d, "DataSet"))
             {
                 string name = (string)set.Attribute("Name");
@@ -129,21 +129,14 @@ namespace Microsoft.Reporting.WinForms
                 }
                 rows[name] = list;
             }
-            image = null;
-            XElement img = All(d, "Image").FirstOrDefault(i => Child(i, "Source") == "External");
-            if (img != null && EnableExternalImages)
-            {
-                string v = Child(img, "Value") ?? "";
-                Match m = Regex.Match(v, @"^=Parameters!(\w+)\.Value$");
-                image = m.Success ? parameters[m.Groups[1].Value] : v;
-            }
+            string image = All(d, "Image").Where(i => EnableExternalImages && Child(i, "Source") == "External").Select(i => Child(i, "Value")).FirstOrDefault();
+            Match m = Regex.Match(image ?? "", @"^=Parameters!(\w+)\.Value$");
+            return (parameters, rows, m.Success ? parameters[m.Groups[1].Value] : image);
         }
 
         static IEnumerable Items(object value)
         {
-            if (value == null) return new object[0];
-            if (value is IEnumerable && !(value is string)) return (IEnumerable)value;
-            return new[] { value };
+            return value == null ? new object[0] : value is IEnumerable && !(value is string) ? (IEnumerable)value : new[] { value };
         }
     }
 
@@ -171,24 +164,21 @@ namespace Microsoft.Reporting.WinForms
 
         public void RefreshReport()
         {
-            Dictionary<string, string> parameters;
-            Dictionary<string, List<Dictionary<string, object>>> rows;
-            string image;
-            LocalReport.Process(out parameters, out rows, out image);
-            ShownParameters = parameters;
-            ShownRows = rows;
+            var report = LocalReport.Process();
+            ShownParameters = report.parameters;
+            ShownRows = report.rows;
 
             var sb = new StringBuilder();
-            string missing = ShowImage(image);
+            string missing = ShowImage(report.image);
             if (missing != null)
                 sb.AppendLine("(image not found: " + missing + ")").AppendLine();
-            if (parameters.Count > 0)
+            if (ShownParameters.Count > 0)
             {
                 sb.AppendLine("Parameters");
-                Table(sb, parameters.Select(p => new[] { p.Key, p.Value }).ToList());
+                Table(sb, ShownParameters.Select(p => new[] { p.Key, p.Value }).ToList());
                 sb.AppendLine();
             }
-            foreach (var set in rows)
+            foreach (var set in ShownRows)
             {
                 sb.AppendLine(set.Key + " (" + set.Value.Count + " rows)");
                 var lines = new List<string[]>();

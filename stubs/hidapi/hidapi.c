@@ -30,6 +30,7 @@
  *   live_temp= live_humid= live_x= live_y= live_z=   current readings (vibration in g)
  *   vib_max= vib_min= (g)  vib_rate= vib_threshold= vib_full_scale= vib_alarm=0|1
  *   wraps=0 downloads=0    continuous-memory wraps and download count
+ *   wifi_name= wifi_password=   Wi-Fi network (TH-1W); a 0x17 write appends them to the file
  *   temp= humid= x= y= z=  recorded samples, comma-separated; a repeated key appends. A value ending
  *                          in '*' carries a mark. 1631.9 is the end mark (write it where wrapped
  *                          memory has it).
@@ -201,6 +202,8 @@ static void set_key(char *k, char *v)
     else if (!strcmp(k, "vib_alarm")) vib_alarm = atoi(v);
     else if (!strcmp(k, "wraps")) wraps = atoi(v);
     else if (!strcmp(k, "downloads")) downloads = atoi(v);
+    else if (!strcmp(k, "wifi_name")) snprintf(wifi_name, sizeof wifi_name, "%s", v);
+    else if (!strcmp(k, "wifi_password")) snprintf(wifi_pass, sizeof wifi_pass, "%s", v);
 }
 
 static int load(const char *path)
@@ -285,6 +288,7 @@ static void answer(const unsigned char *q)
     int cmd = q[1], te03 = !strcmp(model, "TE-03"), th1b = !strcmp(model, "TH-1B");
     int arg = q[2] << 8 | q[3], len = q[4], i;    /* block index or TE-03 address */
     unsigned char *r = reply + 1;
+    FILE *f;
     memset(reply, 0, sizeof reply);
     reply[0] = q[0];
     time_to_fields(device_clock(), mem + M_CLOCK);
@@ -356,6 +360,10 @@ static void answer(const unsigned char *q)
         if (strcmp(model, "TH-1W")) { memcpy(r, "ERROR", 5); break; }
         snprintf(wifi_name, sizeof wifi_name, "%.32s", (const char *)q + 2);
         snprintf(wifi_pass, sizeof wifi_pass, "%.30s", (const char *)q + 34);
+        if ((f = fopen(loaded, "a"))) {  /* the file shows the network the logger now holds */
+            fprintf(f, "wifi_name=%s\nwifi_password=%s\n", wifi_name, wifi_pass);
+            fclose(f);
+        }
         ok();
         break;
     case 0xBC:

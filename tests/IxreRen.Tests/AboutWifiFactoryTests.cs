@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
@@ -86,8 +87,8 @@ namespace IxreRen.Tests
             {
                 Find<TextBox>(form, "txtName").Text = name;
                 Find<TextBox>(form, "txtPassword").Text = password;
-                Find<Button>(form, "btnWrite").PerformClick();
-                form.Close();
+                // Clicked after this timer tick returns, so that the next tick closes its message.
+                form.BeginInvoke(new MethodInvoker(() => { Find<Button>(form, "btnWrite").PerformClick(); form.Close(); }));
             };
             ClickMenu("loggerToolStripMenuItem", "wifiSettingToolStripMenuItem");
         }
@@ -95,9 +96,10 @@ namespace IxreRen.Tests
         [Fact]
         public void WifiSettingIsWrittenToAWifiLogger()
         {
-            TestLogger.Plug("th01.logger", "model=TH-1W");
+            string logger = TestLogger.Plug("th01.logger", "model=TH-1W");
             WriteWifi("Warehouse-5G", "s3cret pass");
             Assert.Equal(new[] { "Setting successful." }, Ui.Messages);
+            Assert.Contains("wifi_name=Warehouse-5G\nwifi_password=s3cret pass\n", File.ReadAllText(logger));
         }
 
         [Fact]

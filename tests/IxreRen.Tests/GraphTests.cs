@@ -205,13 +205,16 @@ namespace IxreRen.Tests
         }
 
         [Fact]
-        public void ReportAndViewDataOpenReportsWithTheChartImage()
+        public void ChartImageGoesToTheClipboardAndReportAndViewDataOpenReports()
         {
             Ui.Run(() =>
             {
                 graph = new frmGraph(MakeDevice(), "") { MdiParent = main };
                 graph.Show();
+                Clipboard.Clear();
             });
+            Click("btnClipboard");
+            Assert.True(Ui.Run(() => Clipboard.ContainsImage()));
             Click("btnGraphAndSum");
             Assert.True(File.Exists(mFunction.imagepath));
             Assert.Equal("IxreRenChart.png", Path.GetFileName(mFunction.imagepath));

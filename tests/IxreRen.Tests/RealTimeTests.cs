@@ -1,6 +1,6 @@
 using System;
+using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -8,12 +8,14 @@ using Xunit;
 namespace IxreRen.Tests
 {
     /// <summary>
-    /// The RealTime window opened from frmMain's menu on the stand-in logger (stubs/hidapi): its
-    /// toolbar merged into frmMain's, Start polling the logger each second onto the chart.
+    /// The RealTime window opened from frmMain's menu on the stand-in logger (stubs/hidapi), its
+    /// buttons clicked where they sit after the merge: in frmMain's toolbar.
     /// </summary>
     public class RealTimeTests : IDisposable
     {
         frmMain main;
+        RealTime rt;
+        Chart chart;
 
         public RealTimeTests()
         {
@@ -23,14 +25,15 @@ namespace IxreRen.Tests
         public void Dispose()
         {
             Ui.Run(() => { if (main != null) main.Dispose(); });
+            Ui.Reset();
             TestLogger.Unplug();
         }
 
         /// <summary>Plugs the example logger (null: none), shows frmMain and clicks its RealTime menu.</summary>
-        RealTime Open(string example, params string[] overrides)
+        void Open(string example, params string[] overrides)
         {
             if (example != null) TestLogger.Plug(example, overrides); else TestLogger.Unplug();
-            return Ui.Run(() =>
+            rt = Ui.Run(() =>
             {
                 main = new frmMain();
                 main.Show();
@@ -38,17 +41,25 @@ namespace IxreRen.Tests
                 menu.Items["realTimeToolStripMenuItem"].PerformClick();
                 return main.MdiChildren.OfType<RealTime>().SingleOrDefault();
             });
+            if (rt != null) chart = rt.chart1;
         }
 
-        /// <summary>Clicks a button of RealTime's toolbar where it sits after the merge: in frmMain's.</summary>
+        /// <summary>Opens RealTime, clicks Start and lets the timer tick until every series has points.</summary>
+        void Started(string example, params string[] overrides)
+        {
+            Open(example, overrides);
+            Click("buttonStart");
+            Ui.WaitFor(() => chart.Series.All(s => s.Points.Count >= 2));
+        }
+
         void Click(string name)
         {
             Ui.Run(() => main.ToolStrip1.Items[name].PerformClick());
         }
 
-        static T Field<T>(RealTime rt, string name)
+        void Check(string box, bool on)
         {
-            return (T)typeof(RealTime).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rt);
+            Ui.Run(() => ((CheckBox)rt.Controls[box]).Checked = on);
         }
 
         static double Last(Series s)
@@ -56,39 +67,43 @@ namespace IxreRen.Tests
             return s.Points[s.Points.Count - 1].YValues[0];
         }
 
+        string Text(string key)
+        {
+            return frmMain.res_man.GetString(key, frmMain.cul);
+        }
+
         [Fact]
         public void ThLoggerChartsItsLiveReadingsEachSecondUntilStopped()
         {
-            RealTime rt = Open("th01.logger");
-            Assert.NotNull(rt);
-            Chart chart = rt.chart1;
+            Open("th01.logger");
             Ui.Run(() =>
             {
                 Assert.Same(main, rt.MdiParent);
                 Assert.Equal(FormWindowState.Maximized, rt.WindowState);
-                Assert.True(main.ToolStrip1.Items.ContainsKey("buttonStart"));
+                Assert.NotNull(main.ToolStrip1.Items["buttonStart"]);
                 Assert.False(rt.ToolStrip1.Visible);
-                Assert.Equal(2, chart.Series.Count(s => !s.Name.Contains("alarm")));
             });
 
             Click("buttonStart");
             Ui.WaitFor(() => chart.Series[1].Points.Count >= 2);
             Ui.Run(() =>
             {
+                Assert.Equal(rt.ClientSize, chart.Size);   // the chart fills the maximized window
                 Assert.Equal(5.2, Last(chart.Series[0]));
                 Assert.Equal(64.8, Last(chart.Series[1]));
-                Assert.StartsWith("Temp (°C)  5.2", chart.Series[0].Name);
-                Assert.StartsWith("Humid(%)  64.8", chart.Series[1].Name);
+                Assert.Equal("Temp (°C)  5.2", chart.Series[0].Name);
+                Assert.Equal("Humid(%)  64.8", chart.Series[1].Name);
                 Assert.Equal(75.0, Last(chart.Series["Humid Max alarm"]));
                 Assert.Equal(40.0, Last(chart.Series["Humid Min alarm"]));
                 // the temperature alarm bands: above 8.0 and below 2.0
-                var bands = chart.ChartAreas[0].AxisY.StripLines;
-                Assert.Equal(2, bands.Count);
+                StripLine[] bands = chart.ChartAreas[0].AxisY.StripLines.ToArray();
+                Assert.Equal(2, bands.Length);
                 Assert.Equal(8.0, bands[0].IntervalOffset);
                 Assert.Equal(2.0, bands[1].IntervalOffset + bands[1].StripWidth);
+                Assert.False(main.ToolStrip1.Items["buttonStart"].Enabled);
             });
 
-            // a new reading on the logger shows on the next tick
+            // a new reading on the logger shows on a following tick
             TestLogger.Plug("th01.logger", "live_temp=6.1", "live_humid=70.3");
             Ui.WaitFor(() => Last(chart.Series[0]) == 6.1);
             Ui.Run(() => Assert.Equal(70.3, Last(chart.Series[1])));
@@ -101,6 +116,106 @@ namespace IxreRen.Tests
                 Assert.Equal(n, chart.Series[0].Points.Count);
                 Assert.True(main.ToolStrip1.Items["buttonStart"].Enabled);
             });
+        }
+
+        [Fact]
+        public void HidingTheTemperatureBoxDisablesItsSeriesAndKeepsTheHumidityArea()
+        {
+            Started("th01.logger");
+            Check("ckbShowTemp", false);
+            Ui.Run(() =>
+            {
+                Assert.False(chart.Series[0].Enabled);
+                Assert.True(chart.Series[1].Enabled);
+                Assert.True(chart.ChartAreas[0].Visible);
+                Assert.True(chart.ChartAreas[0].AxisY2.MajorGrid.Enabled);
+            });
+            Check("ckbShowHumid", false);
+            Ui.Run(() => Assert.False(chart.ChartAreas[0].Visible));
+            Check("ckbShowTemp", true);
+            Ui.Run(() => Assert.True(chart.Series[0].Enabled && chart.ChartAreas[0].Visible));
+        }
+
+        [Fact]
+        public void LegendGridAndColourButtonsChangeTheChart()
+        {
+            Started("th01.logger");
+            Click("toolStripButton13");
+            Ui.Run(() => Assert.False(chart.Legends[0].Enabled || rt.Controls["ckbShowTemp"].Visible || rt.Controls["ckbShowHumid"].Visible));
+            Click("toolStripButton13");
+            Ui.Run(() => Assert.True(chart.Legends[0].Enabled && rt.Controls["ckbShowTemp"].Visible && rt.Controls["ckbShowHumid"].Visible
+                && !rt.Controls["ckbShowX"].Visible));
+
+            Click("toolStripButton9");
+            Click("toolStripButton10");
+            Ui.Run(() => Assert.True(chart.ChartAreas.All(a => !a.AxisY.MajorGrid.Enabled && !a.AxisX.MajorGrid.Enabled)));
+            Click("toolStripButton9");
+            Ui.Run(() => Assert.True(chart.ChartAreas.All(a => a.AxisY.MajorGrid.Enabled && !a.AxisX.MajorGrid.Enabled)));
+
+            Ui.Answer = form =>
+            {
+                Assert.IsType<frmchangeColor>(form);
+                ((ComboBox)form.Controls.Find("cbbColor0", true)[0]).SelectedItem = Color.Green;
+                ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            Click("toolStripButton11");
+            Ui.Run(() => Assert.Equal(Color.Green, chart.Series[0].Color));
+        }
+
+        [Fact]
+        public void TimeZoneBoxStartsAtTheLoggersZoneAndRelabelsFromTheChosenOne()
+        {
+            Started("th01.logger");
+            var zone = (ToolStripComboBox)Ui.Run(() => main.ToolStrip1.Items["tscbbTimezone"]);
+            Ui.Run(() => Assert.Equal(TimeZoneInfo.FindSystemTimeZoneById("Europe/Paris").DisplayName, zone.ComboBox.Text));
+
+            Ui.Run(() => zone.ComboBox.SelectedItem = zone.ComboBox.Items.Cast<clsTimezone>().First(z => z.id == "Asia/Tokyo"));
+            Ui.Run(() =>
+            {
+                Assert.True(chart.Series[0].Points.Count <= 1);
+                Assert.Contains("14:40:00", chart.Titles[0].Text);   // 06:40 in Paris
+            });
+            Ui.WaitFor(() => chart.Series[0].Points.Count >= 1);
+            Ui.Run(() =>
+            {
+                DateTime label = DateTime.Parse(chart.Series[0].Points[0].AxisLabel);
+                DateTime tokyo = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(DateTime.Now, "Asia/Tokyo");
+                double off = Math.Abs((tokyo.TimeOfDay - label.TimeOfDay).TotalSeconds);
+                Assert.True(Math.Min(off, 86400 - off) < 10, label + " / " + tokyo);
+            });
+        }
+
+        [Fact]
+        public void HvLoggerChartsTheVibrationAxesOnTheSecondArea()
+        {
+            Started("hv01.logger");
+            Ui.Run(() =>
+            {
+                Assert.Equal(21.9, Last(chart.Series[0]));
+                Assert.Equal(47.5, Last(chart.Series[1]));
+                Assert.Equal(new[] { 0.004, -0.006, 1.002 }, chart.Series.Skip(2).Take(3).Select(Last));
+                Assert.Equal(new[] { "Vib_X(G)  0.004", "Vib_Y(G)  -0.006", "Vib_Z(G)  1.002" }, chart.Series.Skip(2).Take(3).Select(s => s.Name));
+                Assert.True(chart.ChartAreas[1].Visible);
+                StripLine[] bands = chart.ChartAreas[1].AxisY.StripLines.ToArray();
+                Assert.Equal(1.5, bands[0].IntervalOffset);
+                Assert.Equal(-1.5, bands[1].IntervalOffset + bands[1].StripWidth, 6);
+            });
+            Check("ckbShowX", false);
+            Ui.Run(() => Assert.False(chart.Series[2].Enabled));
+        }
+
+        [Fact]
+        public void LoggerNotRunningOrMissingGetsAMessageAndNoWindow()
+        {
+            Open("th01.logger", "status=stopped");
+            Assert.Null(rt);
+            Ui.Run(() => Assert.Equal(new[] { Text("start_logger_before") }, Ui.Messages));
+            Ui.Run(() => main.Dispose());
+
+            Ui.Reset();
+            Open(null);
+            Assert.Null(rt);
+            Ui.Run(() => Assert.Equal(new[] { Text("did_not_find_logger") }, Ui.Messages));
         }
     }
 }

@@ -40,10 +40,16 @@ namespace IxreRen.Tests
             Ui.Reset();
             var shown = new List<string>();
             string loaded = null;
+            Exception error = null;
             Ui.Answer = f =>
             {
                 shown.Add(f.GetType().Name);
-                if (f is frmSetting)
+                if (!(f is frmSetting))
+                {
+                    f.Close();
+                    return;
+                }
+                try
                 {
                     loaded = Get<TextBox>(f, "txtDescription").Text + "|" + Get<NumericUpDown>(f, "nudIntervalMin").Value
                         + "|" + Get<CheckBox>(f, "ckbAlarmHumid").Checked + "|" + ((clsTimezone)Get<ComboBox>(f, "cbbTimezone").SelectedItem).id;
@@ -63,15 +69,21 @@ namespace IxreRen.Tests
                     var zones = Get<ComboBox>(f, "cbbTimezone");
                     zones.SelectedItem = zones.Items.Cast<clsTimezone>().First(z => z.id == "Asia/Tokyo");
                     Get<TextBox>(f, "txtPassword").Text = "1234";
-                    Get<Button>(f, "btnWrite").PerformClick();
+                    // Clicked after this timer tick returns, so that the next tick closes its message.
+                    f.BeginInvoke(new MethodInvoker(() => { Get<Button>(f, "btnWrite").PerformClick(); f.Close(); }));
                 }
-                f.Close();
+                catch (Exception ex)
+                {
+                    error = ex;
+                    f.Close();
+                }
             };
             Ui.Run(() =>
             {
                 var main = new frmMain();
                 main.Show();
                 ClickMenu(main, "settingtoolStripMenuItem1");
+                Assert.Null(error);
                 Assert.Equal(new[] { "frmSetting" }, shown);
                 Assert.Equal("Cold room 1|1|True|Europe/Paris", loaded);
                 Assert.Equal(new[] { Text("setting_successful") }, Ui.Messages);

@@ -35,7 +35,6 @@ namespace IxreRen.Tests
         static void Start()
         {
             var ready = new ManualResetEvent(false);
-            // The thread touches no static of Ui before this constructor ends: it would wait on it.
             Form form = null;
             var thread = new Thread(() =>
             {
@@ -43,7 +42,9 @@ namespace IxreRen.Tests
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => AnswerModals();
                 timer.Start();
-                form.Load += (s, e) => ready.Set();
+                // Shown, not Load: under Mono, Load comes before the handle is done, while
+                // InvokeRequired is still false, so a first Run would run on the test thread.
+                form.Shown += (s, e) => ready.Set();
                 Application.Run(form);
             });
             thread.SetApartmentState(ApartmentState.STA);
