@@ -65,6 +65,8 @@ namespace IxreRen
                 tableLayoutPanel1.Controls.Add(cbb, 1, i);
                 listColor.Add(cbb);
             }
+            // The rows are added after the form was scaled, so the form is fitted to them.
+            ClientSize = new Size(tableLayoutPanel1.Right + 12, tableLayoutPanel1.Bottom + btnOK.Height + 24);
         }
 
         /// <summary>
