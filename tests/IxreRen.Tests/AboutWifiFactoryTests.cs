@@ -27,10 +27,6 @@ namespace IxreRen.Tests
             Ui.Reset();
         }
 
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         /// <summary>Clicks menu > item in an English main window while Ui.Answer handles the dialog.</summary>
         static void ClickMenu(string menuName, string itemName)
@@ -43,7 +39,7 @@ namespace IxreRen.Tests
                 {
                     var main = new frmMain();
                     main.Show();
-                    var menu = (ToolStripMenuItem)Find<MenuStrip>(main, "menuStrip1").Items[menuName];
+                    var menu = (ToolStripMenuItem)Ui.Find<MenuStrip>(main, "menuStrip1").Items[menuName];
                     menu.DropDownItems[itemName].PerformClick();
                     main.Close();
                 });
@@ -62,10 +58,10 @@ namespace IxreRen.Tests
             Ui.Answer = form =>
             {
                 title = form.Text;
-                name = Find<Label>(form, "lblName").Text;
-                version = Find<Label>(form, "lblVersion").Text;
-                icon = Find<PictureBox>(form, "picIcon").Image != null && form.Icon != null;
-                Find<Button>(form, "btnOK").PerformClick();
+                name = Ui.Find<Label>(form, "lblName").Text;
+                version = Ui.Find<Label>(form, "lblVersion").Text;
+                icon = Ui.Find<PictureBox>(form, "picIcon").Image != null && form.Icon != null;
+                Ui.Find<Button>(form, "btnOK").PerformClick();
             };
             ClickMenu("helpToolStripMenuItem", "aboutToolStripMenuItem");
             Assert.Equal("About", title);
@@ -85,10 +81,10 @@ namespace IxreRen.Tests
         {
             Ui.Answer = form =>
             {
-                Find<TextBox>(form, "txtName").Text = name;
-                Find<TextBox>(form, "txtPassword").Text = password;
+                Ui.Find<TextBox>(form, "txtName").Text = name;
+                Ui.Find<TextBox>(form, "txtPassword").Text = password;
                 // Clicked after this timer tick returns, so that the next tick closes its message.
-                form.BeginInvoke(new MethodInvoker(() => { Find<Button>(form, "btnWrite").PerformClick(); form.Close(); }));
+                form.BeginInvoke(new MethodInvoker(() => { Ui.Find<Button>(form, "btnWrite").PerformClick(); form.Close(); }));
             };
             ClickMenu("loggerToolStripMenuItem", "wifiSettingToolStripMenuItem");
         }
@@ -121,10 +117,10 @@ namespace IxreRen.Tests
             {
                 var form = new FactoryOffset();
                 form.Show();
-                Assert.Equal(0, Find<NumericUpDown>(form, "numTemp").Value);
-                Find<NumericUpDown>(form, "numTemp").Value = -5;
-                Find<NumericUpDown>(form, "numHumid").Value = 12;
-                Find<Button>(form, "btnWrite").PerformClick();
+                Assert.Equal(0, Ui.Find<NumericUpDown>(form, "numTemp").Value);
+                Ui.Find<NumericUpDown>(form, "numTemp").Value = -5;
+                Ui.Find<NumericUpDown>(form, "numHumid").Value = 12;
+                Ui.Find<Button>(form, "btnWrite").PerformClick();
                 form.Close();
             });
             Assert.Equal(new[] { "Setting successful." }, Ui.Messages);
@@ -137,8 +133,8 @@ namespace IxreRen.Tests
             {
                 var form = new FactoryOffset();
                 form.Show();
-                Assert.Equal(-5, Find<NumericUpDown>(form, "numTemp").Value);
-                Assert.Equal(12, Find<NumericUpDown>(form, "numHumid").Value);
+                Assert.Equal(-5, Ui.Find<NumericUpDown>(form, "numTemp").Value);
+                Assert.Equal(12, Ui.Find<NumericUpDown>(form, "numHumid").Value);
                 form.Close();
             });
         }
@@ -149,8 +145,8 @@ namespace IxreRen.Tests
             {
                 var form = new WriteSerialNumber();
                 form.Show();
-                Find<TextBox>(form, "txtSerial").Text = serial;
-                Find<Button>(form, "btnWrite").PerformClick();
+                Ui.Find<TextBox>(form, "txtSerial").Text = serial;
+                Ui.Find<Button>(form, "btnWrite").PerformClick();
                 form.Close();
             });
         }

@@ -16,11 +16,6 @@ namespace IxreRen.Tests
             TestLogger.Unplug();
         }
 
-        static T Get<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         static void ClickMenu(frmMain main, string item)
         {
             var menu = (MenuStrip)main.Controls.Find("menuStrip1", true)[0];
@@ -51,26 +46,26 @@ namespace IxreRen.Tests
                 }
                 try
                 {
-                    loaded = Get<TextBox>(f, "txtDescription").Text + "|" + Get<NumericUpDown>(f, "nudIntervalMin").Value
-                        + "|" + Get<CheckBox>(f, "ckbAlarmHumid").Checked + "|" + ((clsTimezone)Get<ComboBox>(f, "cbbTimezone").SelectedItem).id;
-                    Get<TextBox>(f, "txtDescription").Text = "Freezer 2 north wall";
-                    Get<RadioButton>(f, "radF").Checked = true;
-                    Get<NumericUpDown>(f, "nudIntervalMin").Value = 5;
-                    Get<NumericUpDown>(f, "nudIntervalSec").Value = 30;
-                    Get<NumericUpDown>(f, "nudDurationDay").Value = 300;
-                    Get<NumericUpDown>(f, "nudDurationHour").Value = 12;
-                    Get<NumericUpDown>(f, "nudDelay").Value = 70000;
-                    Get<NumericUpDown>(f, "nudTempHigh").Value = -5.5m;
-                    Get<NumericUpDown>(f, "nudTempLow").Value = -25.0m;
-                    Get<CheckBox>(f, "ckbAlarmHumid").Checked = false;
-                    Get<CheckBox>(f, "ckbStopKey").Checked = false;
-                    Get<CheckBox>(f, "ckbContinuous").Checked = true;
-                    Get<CheckBox>(f, "ckbAutoStart").Checked = false;
-                    var zones = Get<ComboBox>(f, "cbbTimezone");
+                    loaded = Ui.Find<TextBox>(f, "txtDescription").Text + "|" + Ui.Find<NumericUpDown>(f, "nudIntervalMin").Value
+                        + "|" + Ui.Find<CheckBox>(f, "ckbAlarmHumid").Checked + "|" + ((clsTimezone)Ui.Find<ComboBox>(f, "cbbTimezone").SelectedItem).id;
+                    Ui.Find<TextBox>(f, "txtDescription").Text = "Freezer 2 north wall";
+                    Ui.Find<RadioButton>(f, "radF").Checked = true;
+                    Ui.Find<NumericUpDown>(f, "nudIntervalMin").Value = 5;
+                    Ui.Find<NumericUpDown>(f, "nudIntervalSec").Value = 30;
+                    Ui.Find<NumericUpDown>(f, "nudDurationDay").Value = 300;
+                    Ui.Find<NumericUpDown>(f, "nudDurationHour").Value = 12;
+                    Ui.Find<NumericUpDown>(f, "nudDelay").Value = 70000;
+                    Ui.Find<NumericUpDown>(f, "nudTempHigh").Value = -5.5m;
+                    Ui.Find<NumericUpDown>(f, "nudTempLow").Value = -25.0m;
+                    Ui.Find<CheckBox>(f, "ckbAlarmHumid").Checked = false;
+                    Ui.Find<CheckBox>(f, "ckbStopKey").Checked = false;
+                    Ui.Find<CheckBox>(f, "ckbContinuous").Checked = true;
+                    Ui.Find<CheckBox>(f, "ckbAutoStart").Checked = false;
+                    var zones = Ui.Find<ComboBox>(f, "cbbTimezone");
                     zones.SelectedItem = zones.Items.Cast<clsTimezone>().First(z => z.id == "Asia/Tokyo");
-                    Get<TextBox>(f, "txtPassword").Text = "1234";
+                    Ui.Find<TextBox>(f, "txtPassword").Text = "1234";
                     // Clicked after this timer tick returns, so that the next tick closes its message.
-                    f.BeginInvoke(new MethodInvoker(() => { Get<Button>(f, "btnWrite").PerformClick(); f.Close(); }));
+                    f.BeginInvoke(new MethodInvoker(() => { Ui.Find<Button>(f, "btnWrite").PerformClick(); f.Close(); }));
                 }
                 catch (Exception ex)
                 {
@@ -139,17 +134,17 @@ namespace IxreRen.Tests
                 var dev = new Device();
                 Assert.True(dev.CheckDevice());
 
-                Get<NumericUpDown>(form, "nudIntervalMin").Value = 0;
-                Get<TextBox>(form, "txtDescription").Text = "Not written";
-                Get<Button>(form, "btnWrite").PerformClick();
+                Ui.Find<NumericUpDown>(form, "nudIntervalMin").Value = 0;
+                Ui.Find<TextBox>(form, "txtDescription").Text = "Not written";
+                Ui.Find<Button>(form, "btnWrite").PerformClick();
                 Assert.True(dev.readSetting1());
                 Assert.Equal(60, dev.intervalTime);
                 Assert.Equal("Cold room 1", dev.description);
 
-                Get<Button>(form, "btnStop").PerformClick();
+                Ui.Find<Button>(form, "btnStop").PerformClick();
                 Assert.True(dev.checkStt());
                 Assert.Equal(Device.stopped, dev.devStt);
-                Get<Button>(form, "btnClear").PerformClick();
+                Ui.Find<Button>(form, "btnClear").PerformClick();
                 Assert.True(dev.checkStt());
                 Assert.Equal(Device.notset, dev.devStt);
                 Assert.Equal(new[] { Text("interval_zero"), Text("stop_logging_success"), Text("clear_setting_success") }, Ui.Messages);
@@ -169,9 +164,9 @@ namespace IxreRen.Tests
                 main.Show();
                 var form = new frmSetting();
                 form.Show();
-                Assert.Equal("9876", Get<TextBox>(form, "txtPassword").Text);
-                Get<TextBox>(form, "txtPassword").Text = "";
-                Get<Button>(form, "btnWrite").PerformClick();
+                Assert.Equal("9876", Ui.Find<TextBox>(form, "txtPassword").Text);
+                Ui.Find<TextBox>(form, "txtPassword").Text = "";
+                Ui.Find<Button>(form, "btnWrite").PerformClick();
                 Assert.Equal(new[] { "reset password sucsess!", Text("setting_successful") }, Ui.Messages);
 
                 var dev = new Device();

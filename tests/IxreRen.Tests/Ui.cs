@@ -81,6 +81,12 @@ namespace IxreRen.Tests
             return result;
         }
 
+        /// <summary>The control of that name on form, at any depth.</summary>
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
         /// <summary>Lets the UI thread handle its events (timers, workers' results) for a while.</summary>
         public static void Pump(int milliseconds)
         {
