@@ -290,7 +290,10 @@ namespace IxreRen
 
         private void OpenReport(string reportName)
         {
-            Report rp = new Report(reportName, dev, desninationTz.name, desninationTz.id);
+            // With no zone chosen (the logger's zone is not in the system's list), the report keeps
+            // the logger's own zone, as the time axis does.
+            Report rp = desninationTz == null ? new Report(reportName, dev, dev.time_zone, dev.time_zoneId)
+                : new Report(reportName, dev, desninationTz.name, desninationTz.id);
             rp.MdiParent = this.MdiParent;
             rp.Show();
         }

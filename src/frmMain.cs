@@ -205,6 +205,9 @@ namespace IxreRen
         }
         private void childformClose(object sender, FormClosedEventArgs e)
         {
+            // .NET raises MdiChildActivate when a child closes, Mono does not: redo it once the
+            // closed child is gone (at once, ActiveMdiChild is still the closing window).
+            BeginInvoke(new Action(() => frmMain_MdiChildActivate(this, EventArgs.Empty)));
             btnRead2.Visible = true;
             btnSetting.Visible = true;
             btnGeneral.Visible = true;

@@ -187,7 +187,8 @@ namespace IxreRen
             }
             if (txtPassword.Text != (dev.password ?? "").TrimEnd('\0'))
             {
-                if (txtPassword.Text == "")
+                // A TE-03 has no reset command: its password is cleared by writing an empty one.
+                if (txtPassword.Text == "" && dev.productString != "TE-03")
                 {
                     // resetPassword uses the handle as it stands and shows its own messages.
                     if (!dev.openDevice())

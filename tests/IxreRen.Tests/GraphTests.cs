@@ -226,5 +226,52 @@ namespace IxreRen.Tests
                 Assert.All(reports, r => Assert.Equal("Europe/Paris", Field(r, "timezoneid")));
             });
         }
+
+        [Fact]
+        public void ClosingTheActiveGraphLeavesTheOthersToolsAndClosingTheLastLeavesNone()
+        {
+            frmGraph first = null;
+            Ui.Run(() =>
+            {
+                first = new frmGraph(MakeDevice(), "") { MdiParent = main };
+                first.Show();
+                graph = new frmGraph(MakeDevice(), "") { MdiParent = main };
+                graph.Show();
+            });
+            Ui.Pump(100);
+            Ui.Run(() => graph.Close());
+            Ui.Pump(100);
+            Ui.Run(() =>
+            {
+                Assert.Same(first, main.ActiveMdiChild);
+                Assert.Empty(first.ToolStrip1.Items);     // its tools are the ones in frmMain's toolbar
+                Assert.Single(main.ToolStrip1.Items.Cast<ToolStripItem>(), i => i.Name == "tscbbTimezone");
+                first.Close();
+            });
+            Ui.Pump(100);
+            Assert.Null(Ui.Run(() => main.ToolStrip1.Items["tscbbTimezone"]));
+            graph = null;
+        }
+
+        [Fact]
+        public void ZoneNotInTheSystemListReportsInTheLoggersOwnZone()
+        {
+            var dev = MakeDevice();
+            dev.time_zoneId = "UTC";      // known to the system, but not in GetSystemTimeZones
+            dev.time_zone = TimeZoneInfo.FindSystemTimeZoneById("UTC").DisplayName;
+            Ui.Run(() =>
+            {
+                graph = new frmGraph(dev, "") { MdiParent = main };
+                graph.Show();
+            });
+            Assert.Null(Ui.Run(() => ((ToolStripComboBox)main.ToolStrip1.Items["tscbbTimezone"]).ComboBox.SelectedItem));
+            Click("btnData");
+            Ui.Run(() =>
+            {
+                var report = main.MdiChildren.OfType<Report>().Single();
+                Assert.Equal("UTC", Field(report, "timezoneid"));
+                Assert.Equal(dev.time_zone, Field(report, "timezoneSelected"));
+            });
+        }
     }
 }

@@ -153,10 +153,12 @@ namespace IxreRen.Tests
             });
         }
 
-        [Fact]
-        public void EmptiedPasswordIsResetAndOtherSettingsStay()
+        [Theory]
+        [InlineData("TH-01", "reset password sucsess!")]
+        [InlineData("TE-03", null)]     // no reset command: an empty password is written instead
+        public void EmptiedPasswordIsClearedAndOtherSettingsStay(string model, string resetMessage)
         {
-            TestLogger.Plug("th01.logger", "password=9876");
+            TestLogger.Plug("th01.logger", "model=" + model, "password=9876");
             Ui.Reset();
             Ui.Run(() =>
             {
@@ -167,7 +169,7 @@ namespace IxreRen.Tests
                 Assert.Equal("9876", Ui.Find<TextBox>(form, "txtPassword").Text);
                 Ui.Find<TextBox>(form, "txtPassword").Text = "";
                 Ui.Find<Button>(form, "btnWrite").PerformClick();
-                Assert.Equal(new[] { "reset password sucsess!", Text("setting_successful") }, Ui.Messages);
+                Assert.Equal(new[] { resetMessage, Text("setting_successful") }.Where(m => m != null), Ui.Messages);
 
                 var dev = new Device();
                 Assert.True(dev.CheckDevice());

@@ -38,6 +38,7 @@ namespace IxreRen.Tests
             Form form = null;
             var thread = new Thread(() =>
             {
+                OpenDisplay();
                 form = new Form { ShowInTaskbar = false, Opacity = 0 };
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => AnswerModals();
@@ -52,6 +53,23 @@ namespace IxreRen.Tests
             thread.Start();
             ready.WaitOne();
             host = form;
+        }
+
+        /// <summary>
+        /// Under Mono a signal (its collector's) can make XOpenDisplay fail; met inside the
+        /// WinForms type initializers, that failure is for good and the UI thread dies, so the
+        /// test run would wait forever. Opened first through Mono's X11 driver, it can be tried again.
+        /// </summary>
+        static void OpenDisplay()
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            if (x11 == null)
+                return;
+            for (int i = 0; ; i++)
+            {
+                try { x11.GetMethod("GetInstance").Invoke(null, null); return; }
+                catch (TargetInvocationException) when (i < 10) { Thread.Sleep(100); }
+            }
         }
 
         public static void Reset()
