@@ -12,6 +12,7 @@ namespace IxreRen.Tests
     {
         public static string Plug(string example, params string[] overrides)
         {
+            Unplug();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs", "hidapi")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
@@ -30,6 +31,9 @@ namespace IxreRen.Tests
 
         public static void Unplug()
         {
+            string path = Environment.GetEnvironmentVariable("HIDAPI_STUB_LOGGER");
+            if (path != null && Path.GetFileName(path).StartsWith("logger-"))
+                File.Delete(path);
             Environment.SetEnvironmentVariable("HIDAPI_STUB_LOGGER", null);
         }
     }
