@@ -102,7 +102,7 @@ namespace IxreRen
                 if (!dev.openDevice())
                 {
                     MessageBox.Show(res_man.GetString("connect_device_fail", cul));
-                    Dispose();
+                    Close();
                     return;
                 }
                 else
@@ -183,8 +183,9 @@ namespace IxreRen
         /// </summary>
         private void txtValuetemp_TextChanged(object sender, EventArgs e)
         {
-            // An empty box or a lone "0" sets the offset to 0 without parsing.
-            if (txtValuetemp.Text == "0" || txtValuetemp.Text == "")
+            // An empty box sets the offset to 0 without parsing. A reference of 0 (the ice point) is
+            // parsed like any other.
+            if (txtValuetemp.Text == "")
             {
                 tmpOff = 0;
             }
@@ -221,7 +222,9 @@ namespace IxreRen
             
             if (ckbCalibTemp.Checked)
             {
-                if(txtValuetemp.Text.Length <1)
+                // A reference that is not a number, such as a lone "-", is refused like an empty one:
+                // the offset kept from the last number typed would not match it.
+                if (!Double.TryParse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out _))
                 {
                     MessageBox.Show(res_man.GetString("input_reference_value_to_calibrate", cul));
                     return;
@@ -234,7 +237,7 @@ namespace IxreRen
             {
                 if (ckbCalibHumid.Checked)
                 {
-                    if (txtvaluehum.Text.Length < 1)
+                    if (!Double.TryParse(txtvaluehum.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out _))
                     {
                         MessageBox.Show(res_man.GetString("input_reference_value_to_calibrate", cul));
                         return;
@@ -303,7 +306,7 @@ namespace IxreRen
 
         private void txtvaluehum_TextChanged(object sender, EventArgs e)
         {
-            if (txtvaluehum.Text == "0" || txtvaluehum.Text == "")
+            if (txtvaluehum.Text == "")
             {
                 tmpHum = 0;
             }
@@ -333,6 +336,9 @@ namespace IxreRen
         /// </summary>
         private void radF_CheckedChanged(object sender, EventArgs e)
         {
+            // An empty box, or one that is not yet a number ("-", "."), keeps its text and the offset;
+            // only the actual reading is converted.
+            bool hasRef = false;
             if (radF.Checked)
             {
                 if (txtValuetemp.Text != "")
@@ -341,16 +347,22 @@ namespace IxreRen
                     {
                         txtValuetemp.Text = txtValuetemp.Text.Replace(",", ".");
                     }
-                    tmpRef = Double.Parse(txtValuetemp.Text.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture);
+                    hasRef = Double.TryParse(txtValuetemp.Text.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out tmpRef);
                 }
-                tmpRef = Math.Round(mFunction.ExchangeC2F(tmpRef), 1);
-                // Setting the text fires txtValuetemp_TextChanged before txtActualtemp is
-                // converted. The offset is therefore recomputed below from the converted values.
-                txtValuetemp.Text = tmpRef.ToString(CultureInfo.InvariantCulture);
+                if (hasRef)
+                {
+                    tmpRef = Math.Round(mFunction.ExchangeC2F(tmpRef), 1);
+                    // Setting the text fires txtValuetemp_TextChanged before txtActualtemp is
+                    // converted. The offset is therefore recomputed below from the converted values.
+                    txtValuetemp.Text = tmpRef.ToString(CultureInfo.InvariantCulture);
+                }
                 // dev.actualTemp stays in °C. Only the displayed copy is converted.
                 txtActualtemp.Text = Math.Round(mFunction.ExchangeC2F(dev.actualTemp), 1).ToString(CultureInfo.InvariantCulture);
-                tmpOff = Math.Round(tmpRef - mFunction.ExchangeC2F(dev.actualTemp), 1);
-                lblOffsettemp.Text = tmpOff.ToString();
+                if (hasRef)
+                {
+                    tmpOff = Math.Round(tmpRef - mFunction.ExchangeC2F(dev.actualTemp), 1);
+                    lblOffsettemp.Text = tmpOff.ToString();
+                }
             }
             else
                 if (radC.Checked)
@@ -361,15 +373,21 @@ namespace IxreRen
                     {
                         txtValuetemp.Text = txtValuetemp.Text.Replace(",", ".");
                     }
-                    tmpRef = Double.Parse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture);
+                    hasRef = Double.TryParse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out tmpRef);
                 }
-                tmpRef = Math.Round(mFunction.ExchangeF2C(tmpRef), 1);
-                txtValuetemp.Text = tmpRef.ToString(CultureInfo.InvariantCulture);
+                if (hasRef)
+                {
+                    tmpRef = Math.Round(mFunction.ExchangeF2C(tmpRef), 1);
+                    txtValuetemp.Text = tmpRef.ToString(CultureInfo.InvariantCulture);
+                }
                 // The actual reading is shown again from the device's own °C value rather than
                 // converted back, so no rounding is lost.
                 txtActualtemp.Text = dev.actualTemp.ToString(CultureInfo.InvariantCulture);
-                tmpOff = Math.Round(tmpRef - dev.actualTemp, 1);
-                lblOffsettemp.Text = tmpOff.ToString();
+                if (hasRef)
+                {
+                    tmpOff = Math.Round(tmpRef - dev.actualTemp, 1);
+                    lblOffsettemp.Text = tmpOff.ToString();
+                }
             }
             lbloftemp.Text = res_man.GetString("offset", cul);
         }

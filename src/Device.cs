@@ -101,7 +101,9 @@ namespace IxreRen
         public bool ScanDevice()
         {
             var info = new HIDAPI.hid_device_info();
-            var current_device = HIDAPI.hidEnumerate(0, 0);
+            // The list's head is kept to be freed on both ways out.
+            var devs = HIDAPI.hidEnumerate(0, 0);
+            var current_device = devs;
 
             while (current_device != IntPtr.Zero)
             {
@@ -117,11 +119,13 @@ namespace IxreRen
                         pid = info.product_id;
                         productString = info.product_string;
                         serial_USB = info.serial_number;
+                        HIDAPI.hidFreeEnumeration(devs);
                         return true;
                     }
                 }
                 current_device = info.next;
             }
+            HIDAPI.hidFreeEnumeration(devs);
             return false;
         }
         public bool openDevice()
@@ -129,7 +133,8 @@ namespace IxreRen
             var info = new HIDAPI.hid_device_info();
             // handle walks the enumeration list and becomes a device handle only once hidOpenPath
             // succeeds. The first matching device that opens wins.
-            handle = HIDAPI.hidEnumerate(0, 0);
+            IntPtr devs = HIDAPI.hidEnumerate(0, 0);
+            handle = devs;
 
             while (handle != IntPtr.Zero)
             {
@@ -147,6 +152,7 @@ namespace IxreRen
                         productString = info.product_string;
                         serial_USB = info.serial_number;
                         isClose = false;
+                        HIDAPI.hidFreeEnumeration(devs);
                         return true;
 
                     }
@@ -155,7 +161,7 @@ namespace IxreRen
                 // that fails to open is skipped and the walk goes on.
                 handle = info.next;
             }
-            HIDAPI.hidFreeEnumeration(handle);
+            HIDAPI.hidFreeEnumeration(devs);
             return false;
 
 
@@ -1142,11 +1148,14 @@ namespace IxreRen
                 { MessageBox.Show("cannot connect to device!"); }
                 else
                 {
+                    bool written = true;
                     for (int i = 0; i < 3; i++)
                     {
-                        res = HIDAPI.hidWrite(this.handle, ref buffer[i], 64);
+                        res = HIDAPI.hidWrite(this.handle, ref buffer[0], 64);
+                        if (res < 0) written = false;
                     }
-                    MessageBox.Show("reset password sucsess!", "Done", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (!written) MessageBox.Show("Cannot connect to device!");
+                    else MessageBox.Show("reset password sucsess!", "Done", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
 
@@ -1254,10 +1263,9 @@ namespace IxreRen
                                 time_zone = TimeZoneInfo.Local.DisplayName;
                                 time_zoneId = TimeZoneInfo.Local.Id;
                             }
+                            // Only a reply read in time fills the fields, so only it succeeds.
+                            return true;
                         }
-
-
-                        return true;
                     }
                     return false;
                 }
@@ -1365,8 +1373,8 @@ namespace IxreRen
             if (handle != IntPtr.Zero)
             {
 
-                HIDAPI.hidExit();
                 HIDAPI.hidClose(handle);
+                HIDAPI.hidExit();
                 isClose = true;
             }
         }

@@ -92,9 +92,15 @@ namespace IxreRen
         public static extern int hidGetProductString(IntPtr device, ref byte p, int maxLen);
         [DllImport("hidapi.dll", EntryPoint = "hid_get_serial_number_string", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
         public static extern int hidGetSerialNumberString(IntPtr device, ref byte s, int maxLen);
+        /// <summary>
+        /// The library writes the text into str, which needs a capacity of maxLen.
+        /// </summary>
         [DllImport("hidapi.dll", EntryPoint = "hid_get_indexed_string", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
-        public static extern int hidGetIndexedString(IntPtr device, int stringIndex, [Out] string str, int maxLen);
+        public static extern int hidGetIndexedString(IntPtr device, int stringIndex, [Out] System.Text.StringBuilder str, int maxLen);
+        /// <summary>
+        /// The text belongs to the library: read it with Marshal.PtrToStringAuto and never free it.
+        /// </summary>
         [DllImport("hidapi.dll", EntryPoint = "hid_error", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
-        public static extern string hidError(IntPtr device);
+        public static extern IntPtr hidError(IntPtr device);
     }
 }

@@ -401,11 +401,10 @@ namespace IxreRen
                     SlideAlarm(maxAlarmT, minAlarmT);   // Vẽ lại alarm        
                 }
 
-                for (int i = 0; i < chart1.Series.Count; i++)  // Đổi giá trị Trên đồ thị
-                {
-                    for (int k = 0; k < chart1.Series[0].Points.Count; k++)
-                        chart1.Series[i].Points[k].YValues[0] = (mFunction.ExchangeF2C(chart1.Series[i].Points[k].YValues[0]));
-                }
+                // Only series 0 holds temperature; humidity, vibration and alarm series keep their
+                // units.
+                for (int k = 0; k < chart1.Series[0].Points.Count; k++)  // Đổi giá trị Trên đồ thị
+                    chart1.Series[0].Points[k].YValues[0] = (mFunction.ExchangeF2C(chart1.Series[0].Points[k].YValues[0]));
             }
             else   // Ngược lại
             {
@@ -418,11 +417,8 @@ namespace IxreRen
                     SlideAlarm(maxAlarmT, minAlarmT);   // Vẽ lại alarm        
                 }
 
-                for (int i = 0; i < chart1.Series.Count; i++)            // Đổi giá trị Trên đồ thị
-                {
-                    for (int k = 0; k < chart1.Series[0].Points.Count; k++)
-                        chart1.Series[i].Points[k].YValues[0] = (mFunction.ExchangeC2F(chart1.Series[i].Points[k].YValues[0]));
-                }
+                for (int k = 0; k < chart1.Series[0].Points.Count; k++)            // Đổi giá trị Trên đồ thị
+                    chart1.Series[0].Points[k].YValues[0] = (mFunction.ExchangeC2F(chart1.Series[0].Points[k].YValues[0]));
             }
         }
 
@@ -433,6 +429,8 @@ namespace IxreRen
             frmGraph abc = new frmGraph(dev,"");
             frmchangeColor frmcl = new frmchangeColor(abc, this, "realtime",dev);
             frmcl.ShowDialog();
+            frmcl.Dispose();
+            abc.Dispose();
         }
 
         /// <summary>
@@ -480,6 +478,8 @@ namespace IxreRen
                         // Titles are cleared first so pressing Start again replaces the title
                         // instead of adding a second one.
                         chart1.Titles.Clear();                    // Xóa tiêu đề
+                        // The alarm bands are cleared too, so that they are not drawn twice.
+                        foreach (ChartArea area in chart1.ChartAreas) area.AxisY.StripLines.Clear();
                         // --------- Code dành cho thanh nhiệt độ hoặc chỉ có kênh nhiệt độ --------------
                         chart1.Series[0].Color = dev.channels[0].LineColor;     // Đổi màu chart - Mới sửa ở Calibration 
                         
@@ -554,7 +554,7 @@ namespace IxreRen
                             {
                                 StripLine srlineMax = new StripLine();
                                 {
-                                    srlineMax.IntervalOffset = (double)dev.channels[2].alarmMax;
+                                    srlineMax.IntervalOffset = (double)dev.channels[1].alarmMax;
                                     srlineMax.StripWidth = 80;
                                     srlineMax.Text = "Max alarm";
                                     srlineMax.TextLineAlignment = StringAlignment.Near;
@@ -567,7 +567,7 @@ namespace IxreRen
                                 StripLine srlineMix = new StripLine();
                                 {
                                     srlineMix.IntervalOffset = -80;
-                                    srlineMix.StripWidth = Math.Abs(dev.channels[2].alarmMin + 80);
+                                    srlineMix.StripWidth = Math.Abs(dev.channels[1].alarmMin + 80);
                                     srlineMix.Text = "Min alarm";
                                     srlineMix.Interval = 0;
                                     srlineMix.BackColor = Color.LightCyan;
@@ -843,6 +843,7 @@ namespace IxreRen
                 MessageBox.Show(res.GetString("did_not_find_logger",cul));
                 btnStop.Enabled = false;
                 buttonStart.Enabled = true;
+                return;
             }
 
             dev.ReadRealtimeTH();
@@ -861,10 +862,10 @@ namespace IxreRen
             
             DateTime gtTemp = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Unspecified);
             
-            // Requires desninationTz to be set. It is assigned only by the time zone combo's
-            // SelectedIndexChanged, which fires when Load matches dev.time_zone or when the user
-            // picks a zone.
-            dt = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(gtTemp, TimeZoneInfo.Local.Id, desninationTz.id);    // Đổi Time Ban đầu đến Time target
+            // desninationTz is assigned only by the time zone combo's SelectedIndexChanged, which
+            // fires when Load matches dev.time_zone or when the user picks a zone. Until then (the
+            // logger's zone is not in the system's list) the logger's own zone is used.
+            dt = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(gtTemp, TimeZoneInfo.Local.Id, desninationTz == null ? dev.time_zoneId : desninationTz.id);    // Đổi Time Ban đầu đến Time target
             if (unit == "F") // C to F 
             {
                 // In F mode the reading is converted in place on the channel before it is plotted

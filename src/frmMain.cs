@@ -392,9 +392,10 @@ namespace IxreRen
             string ext = Path.GetExtension(fileName);
             if (ext == ".ixreren" || ext == ".dtlg")
             {
+                Stream stream = null;
                 try
                 {
-                    Stream stream = File.Open(fileName, FileMode.Open);
+                    stream = File.Open(fileName, FileMode.Open);
                     stream.Position = 0;
                     BinaryFormatter formater = new BinaryFormatter();
                     formater.Binder = new DeviceFileBinder();
@@ -472,6 +473,11 @@ namespace IxreRen
                 {
                     MessageBox.Show(res_man.GetString("Open_fail", cul));
                 }
+                finally
+                {
+                    // Closed on every way out, so a file that failed to open is not left locked.
+                    if (stream != null) stream.Close();
+                }
             }
         }
         private Device readFileAndroid(List<string> listLine)
@@ -524,7 +530,8 @@ namespace IxreRen
                                 int index = str[1].IndexOf("\0");
                                 str[1] = str[1].Remove(index);
                             }
-                            var dir = @"C:\Program Files (x86)\SELDAVEX\Ixreren Analyzer\";
+                            // The mapping file is installed beside the program.
+                            var dir = Application.StartupPath;
                             using (XmlTextReader reader = new XmlTextReader(Path.Combine(dir, "windowsZones.xml")))
                             {
                                 reader.DtdProcessing = DtdProcessing.Ignore;

@@ -159,9 +159,10 @@ namespace IxreRen
                 {
                     // The cast applies to TotalSeconds, so whole seconds go through integer
                     // division. Ten hours at a 60 s interval gives 36000 / 1800 + 2 = 22. A stop
-                    // time before the start makes the result negative, and 540 is used instead.
+                    // time before the start makes the result negative or zero, and 540 is used
+                    // instead (the progress divides by it).
                     num1 = (int)(dev.stoptime - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 2;
-                    if (num1 < 0 )
+                    if (num1 <= 0 )
                     {
                         num1 = 540;
                     }
@@ -538,7 +539,9 @@ namespace IxreRen
             }
 
 
-            if (dev.continu_Mem_count != 0) // remove the end of data
+            // Wrapped memory whose end mark was not read (its block failed) has no write position to
+            // rotate at, so its samples are kept in the order read, as unwrapped ones are.
+            if (dev.continu_Mem_count != 0 && dev.channels[0].data.Contains(1631.9)) // remove the end of data
             {
                 List<double> tmp = new List<double>();
                 int lastIndex = 0;
@@ -673,6 +676,12 @@ namespace IxreRen
             {
                 Close();
             }
+            else if (e.Error != null)
+            {
+                // The read stopped midway: its samples are neither saved nor charted.
+                System.Windows.Forms.MessageBox.Show(rm.GetString("read_data_fail", cul));
+                Close();
+            }
             else
             {
                 if (dev.channels[0].data.Count > 0)
@@ -711,17 +720,20 @@ namespace IxreRen
         {
             dev.fileName = saveFileDialog1.FileName;
 
-            System.IO.Stream stream1 = System.IO.File.Open(dev.fileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+            System.IO.Stream stream1 = System.IO.File.Open(dev.fileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
             try
             {
                 formatter1.Serialize(stream1, dev);
-                stream1.Close();
             }
             catch (Exception)
             {
                 System.Windows.Forms.MessageBox.Show(rm.GetString("save_file_fai", cul));
+            }
+            finally
+            {
+                stream1.Close();
             }
             
         }

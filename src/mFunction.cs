@@ -39,7 +39,7 @@ namespace IxreRen
             int i = 0;
             ArrayToStr = "";
             i = 0;
-            while (a[i + offset] != 0 & i < len)
+            while (i < len && a[i + offset] != 0)
             {
                 ArrayToStr += ((char)a[i + offset]).ToString();
                 i += 1;

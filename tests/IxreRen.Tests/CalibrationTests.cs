@@ -33,7 +33,7 @@ namespace IxreRen.Tests
             {
                 shown = f is Calibration;
                 // After the answering tick: the message boxes the steps raise need further ticks.
-                f.BeginInvoke(new Action(() => { if (shown) steps(f); f.Close(); }));
+                f.BeginInvoke(new Action(() => { try { if (shown) steps(f); } finally { f.Close(); } }));
             };
             Ui.Run(() => main = ReadLoggerTests.OpenAndClick("calibrationToolStripMenuItem"));
         }
@@ -82,6 +82,44 @@ namespace IxreRen.Tests
 
             Assert.Equal(new[] { ReadLoggerTests.Text("the_offset_temp_should_be_between") }, Ui.Messages);
             Assert.Equal(3, OffsetOnLogger());
+        }
+
+        [Fact]
+        public void AnIcePointReferenceOfZeroWritesTheOffsetFromTheReading()
+        {
+            TestLogger.Plug("th01.logger", "status=stopped", "live_temp=0.3");
+            Calibrate(f =>
+            {
+                ((CheckBox)f.Controls.Find("ckbCalibHumid", true)[0]).Checked = false;
+                ReadLoggerTests.TypeIn(f, "txtValuetemp", "0");
+                ReadLoggerTests.Click(f, "btnWrite");
+            });
+
+            Assert.Equal(new[] { ReadLoggerTests.Text("setting_successful") }, Ui.Messages);
+            Assert.Equal(-3, OffsetOnLogger());
+        }
+
+        [Fact]
+        public void SwitchingTheUnitConvertsTheReferenceOnlyWhenItIsANumber()
+        {
+            TestLogger.Plug("th01.logger", "status=stopped", "live_temp=24.8");
+            var seen = new System.Collections.Generic.List<string>();
+            Calibrate(f =>
+            {
+                Func<string, Control> c = name => f.Controls.Find(name, true)[0];
+                Action<string, string> unit = (radio, reference) =>
+                {
+                    c("txtValuetemp").Text = reference;
+                    ((RadioButton)c(radio)).Checked = true;
+                    seen.Add(c("txtValuetemp").Text + " | " + c("txtActualtemp").Text);
+                };
+                unit("radF", "");      // empty: only the reading is converted
+                unit("radC", "-");     // an unfinished number stays as typed
+                unit("radF", "25.3");
+            });
+
+            Assert.Equal(new[] { " | 76.6", "- | 24.8", "77.5 | 76.6" }, seen);
+            Assert.Empty(Ui.Messages);
         }
 
         [Fact]

@@ -142,6 +142,30 @@ namespace IxreRen.Tests
         }
 
         [Fact]
+        public void WrappedMemoryWhoseEndMarkWasNotReadKeepsTheSamplesAsRead()
+        {
+            // Five blocks of 30 are read from wrapped memory of 60, none of them the end mark.
+            string logger = TestLogger.Plug("th01.logger", "memory=60", "continuous=1", "wraps=1");
+            Device dev = Read();
+
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(Samples(logger, "temp").Take(150), dev.channels[0].data);
+            Assert.Equal(new DateTime(2026, 12, 14, 6, 40, 0), dev.startRecord);
+            Ui.Run(() => Assert.IsType<frmGraph>(Assert.Single(main.MdiChildren)));
+        }
+
+        [Fact]
+        public void AReadThatFailsMidwaySaysSoAndOffersNeitherSaveNorGraph()
+        {
+            TestLogger.Plug("th01.logger", "interval=0");   // the block count divides by it
+            Read();
+
+            Assert.Equal(new[] { Text("read_data_fail") }, Ui.Messages);
+            Assert.Equal(new[] { "frmProgess_Bar" }, opened);
+            Ui.Run(() => Assert.Empty(main.MdiChildren));
+        }
+
+        [Fact]
         public void AnHvLoggerFillsFiveChannels()
         {
             string logger = TestLogger.Plug("hv01.logger");

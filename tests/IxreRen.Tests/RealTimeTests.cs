@@ -187,6 +187,34 @@ namespace IxreRen.Tests
         }
 
         [Fact]
+        public void UnpluggingTheLoggerStopsPollingWithNoFurtherPoint()
+        {
+            Started("th01.logger");
+            int n = Ui.Run(() => { TestLogger.Unplug(); return chart.Series[0].Points.Count; });
+            Ui.WaitFor(() => Ui.Messages.Count > 0);
+            Ui.Pump(1500);
+            Ui.Run(() =>
+            {
+                Assert.Equal(new[] { frmMain.res_man.GetString("did_not_find_logger", frmMain.cul) }, Ui.Messages);
+                Assert.Equal(n, chart.Series[0].Points.Count);
+                Assert.True(main.ToolStrip1.Items["buttonStart"].Enabled);
+            });
+        }
+
+        [Fact]
+        public void ALoggerZoneOutsideTheSystemListChartsInThatZone()
+        {
+            Started("th01.logger", "zone=UTC");   // known to the system, but not in GetSystemTimeZones
+            Ui.Run(() =>
+            {
+                Assert.Null(((ToolStripComboBox)main.ToolStrip1.Items["tscbbTimezone"]).ComboBox.SelectedItem);
+                DateTime label = DateTime.Parse(chart.Series[0].Points[0].AxisLabel);
+                double off = Math.Abs((DateTime.UtcNow.TimeOfDay - label.TimeOfDay).TotalSeconds);
+                Assert.True(Math.Min(off, 86400 - off) < 10, label + " / " + DateTime.UtcNow);
+            });
+        }
+
+        [Fact]
         public void LoggerNotRunningOrMissingGetsAMessageAndNoWindow()
         {
             Open("th01.logger", "status=stopped");

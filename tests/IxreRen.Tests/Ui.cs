@@ -46,7 +46,14 @@ namespace IxreRen.Tests
                 // Shown, not Load: under Mono, Load comes before the handle is done, while
                 // InvokeRequired is still false, so a first Run would run on the test thread.
                 form.Shown += (s, e) => ready.Set();
-                Application.Run(form);
+                // An exception that a handler lets out is named among the messages, and the thread
+                // goes on: a test then fails on it instead of waiting forever.
+                Application.ThreadException += (s, e) => Messages.Add(e.Exception.GetType().Name);
+                for (bool done = false; !done; )
+                {
+                    try { Application.Run(form); done = true; }
+                    catch (Exception ex) { Messages.Add(ex.GetType().Name); }   // a timer's, under Mono
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
