@@ -115,7 +115,7 @@ namespace IxreRen
                 dev.CheckDevice();
                 dev.checkStt();
                 // Calibration is refused while the logger is recording.
-                if (dev.devStt == "is running")
+                if (dev.devStt == Device.running)
                 {
                     MessageBox.Show(res_man.GetString("stop_recording_first", cul));
                     Close();

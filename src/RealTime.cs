@@ -133,7 +133,7 @@ namespace IxreRen
             }
             else
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < chart1.ChartAreas.Count; i++)
                     chart1.ChartAreas[i].AxisY.MajorGrid.Enabled = true;//Horizonrtal
                 horizontal = false;
             }
@@ -150,7 +150,7 @@ namespace IxreRen
             }
             else
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < chart1.ChartAreas.Count; i++)
                     chart1.ChartAreas[i].AxisX.MajorGrid.Enabled = true;
                 vertical = false;
             }
@@ -455,7 +455,7 @@ namespace IxreRen
                 }
                 else
                 {
-                    if (dev.devStt != "is running")
+                    if (dev.devStt != Device.running)
                     {
                         MessageBox.Show(res.GetString("start_logger_before", cul));
                     }

@@ -321,7 +321,7 @@ namespace IxreRen
                     return;
                 }
             }
-            if (dev.devStt != "is running")
+            if (dev.devStt != Device.running)
             {
                 MessageBox.Show(res_man.GetString("start_logger_before", cul));
                 return;

@@ -69,7 +69,7 @@ namespace IxreRen
             }
             // These two states mean nothing has been recorded, so the form closes without starting
             // the worker.
-            if (dev.devStt == "has been set" || dev.devStt == "is not set" )
+            if (dev.devStt == Device.set || dev.devStt == Device.notset)
             {
                 System.Windows.Forms.MessageBox.Show(rm.GetString("empty_data", cul));
                 this.Close();
@@ -155,7 +155,7 @@ namespace IxreRen
                 num1 = dev.eepromdatasize / 30 + 2;
             } else
             {
-                if (dev.devStt == "stopped")
+                if (dev.devStt == Device.stopped)
                 {
                     // The cast applies to TotalSeconds, so whole seconds go through integer
                     // division. Ten hours at a 60 s interval gives 36000 / 1800 + 2 = 22. A stop
