@@ -403,7 +403,7 @@ namespace IxreRen
                 e.Handled = false;
             }
             else
-                if ((e.KeyChar == '.') && (txtValuetemp.Text.IndexOf('.'.ToString()) == -1))
+                if ((e.KeyChar == '.') && (txtValuetemp.Text.IndexOf('.') == -1))
             {
                 return;
             }
@@ -451,7 +451,7 @@ namespace IxreRen
                 e.Handled = false;
             }
             else
-                if ((e.KeyChar == '.') && (txtvaluehum.Text.IndexOf('.'.ToString()) == -1))
+                if ((e.KeyChar == '.') && (txtvaluehum.Text.IndexOf('.') == -1))
             {
                 return;
             }

@@ -297,7 +297,7 @@ namespace IxreRen
                             // 2024-03-05 08:15:30.
                             realtimeOnDev = new DateTime();
 
-                            realtimeOnDev = realtimeOnDev.AddSeconds(Convert.ToInt32(buffer[14].ToString()));
+                            realtimeOnDev = realtimeOnDev.AddSeconds(buffer[14]);
                             realtimeOnDev = realtimeOnDev.AddMinutes(buffer[15]);
                             realtimeOnDev = realtimeOnDev.AddHours(buffer[16]);
 
@@ -314,7 +314,7 @@ namespace IxreRen
                             // The duration is two bytes of days, high byte first, followed by one
                             // byte of hours.
                             durationDay = buffer[30] * 256 + buffer[31];
-                            durationHour = Convert.ToByte(buffer[32]);
+                            durationHour = buffer[32];
                             interval_hour = buffer[33];
                             interval_min = buffer[34];
                             interval_sec = buffer[35];
@@ -486,7 +486,7 @@ namespace IxreRen
                             // offset from 2000.
                             starttime = new DateTime();
 
-                            starttime = starttime.AddSeconds(Convert.ToInt32(buffer[1].ToString()));
+                            starttime = starttime.AddSeconds(buffer[1]);
                             starttime = starttime.AddMinutes(buffer[2]);
                             starttime = starttime.AddHours(buffer[3]);
 
@@ -502,7 +502,7 @@ namespace IxreRen
 
                             stoptime = new DateTime();
 
-                            stoptime = stoptime.AddSeconds(Convert.ToInt32(buffer[7].ToString()));
+                            stoptime = stoptime.AddSeconds(buffer[7]);
                             stoptime = stoptime.AddMinutes(buffer[8]);
                             stoptime = stoptime.AddHours(buffer[9]);
 
@@ -661,7 +661,7 @@ namespace IxreRen
                             // as readSetting1.
                             realtimeOnDev = new DateTime();
 
-                            realtimeOnDev = realtimeOnDev.AddSeconds(Convert.ToInt32(buffer[35].ToString()));
+                            realtimeOnDev = realtimeOnDev.AddSeconds(buffer[35]);
                             realtimeOnDev = realtimeOnDev.AddMinutes(buffer[36]);
                             realtimeOnDev = realtimeOnDev.AddHours(buffer[37]);
 
@@ -676,14 +676,14 @@ namespace IxreRen
                             Console.WriteLine(realtimeOnDev);
 
                             durationDay = buffer[17] * 256 + buffer[18];
-                            durationHour = Convert.ToByte(buffer[19]);
+                            durationHour = buffer[19];
                             interval_hour = buffer[20];
                             interval_min = buffer[21];
                             interval_sec = buffer[22];
                             intervalTime = (interval_hour * 3600) + (interval_min * 60) + interval_sec;
                             starttime = new DateTime();
 
-                            starttime = starttime.AddSeconds(Convert.ToInt32(buffer[23].ToString()));
+                            starttime = starttime.AddSeconds(buffer[23]);
                             starttime = starttime.AddMinutes(buffer[24]);
                             starttime = starttime.AddHours(buffer[25]);
 
@@ -699,7 +699,7 @@ namespace IxreRen
 
                             stoptime = new DateTime();
 
-                            stoptime = stoptime.AddSeconds(Convert.ToInt32(buffer[29].ToString()));
+                            stoptime = stoptime.AddSeconds(buffer[29]);
                             stoptime = stoptime.AddMinutes(buffer[30]);
                             stoptime = stoptime.AddHours(buffer[31]);
 

@@ -554,7 +554,7 @@ namespace IxreRen
                             {
                                 StripLine srlineMax = new StripLine();
                                 {
-                                    srlineMax.IntervalOffset = (double)dev.channels[1].alarmMax;
+                                    srlineMax.IntervalOffset = dev.channels[1].alarmMax;
                                     srlineMax.StripWidth = 80;
                                     srlineMax.Text = "Max alarm";
                                     srlineMax.TextLineAlignment = StringAlignment.Near;
@@ -654,7 +654,7 @@ namespace IxreRen
                             {
                                 StripLine srlineMax = new StripLine();
                                 {
-                                    srlineMax.IntervalOffset = (double)dev.channels[2].alarmMax;
+                                    srlineMax.IntervalOffset = dev.channels[2].alarmMax;
                                     srlineMax.StripWidth = 80;
                                     srlineMax.Text = "Max";
                                     srlineMax.TextLineAlignment = StringAlignment.Near;
@@ -818,7 +818,7 @@ namespace IxreRen
 
             if (chart1.Titles.Count > 0)
             {
-                chart1.Titles[0].Text = res.GetString("model", cul) + ":" + dev.productString + "-" + dev.serial_number + res.GetString("start_at", cul) + TimeZoneInfo.ConvertTimeBySystemTimeZoneId((DateTime)dev.starttime, dev.time_zoneId, desninationTz.id);
+                chart1.Titles[0].Text = res.GetString("model", cul) + ":" + dev.productString + "-" + dev.serial_number + res.GetString("start_at", cul) + TimeZoneInfo.ConvertTimeBySystemTimeZoneId(dev.starttime, dev.time_zoneId, desninationTz.id);
             }
         }
 
@@ -893,20 +893,20 @@ namespace IxreRen
                 chart1.ChartAreas[0].AxisY2.IsStartedFromZero = true;
                 // Secondary channels are labelled at dt plus dev.intervalTime seconds, not at dt
                 // itself.
-                chart1.Series[1].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[1].curent_value);
+                chart1.Series[1].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[1].curent_value);
                 chart1.Series[1].Name = "Humid(%)  " + dev.channels[1].curent_value.ToString();
                 if (dev.channels[1].alarmSTT)  // Nếu kiểm tra kênh 2 có bật thì add alarm
                 {
-                    chart1.Series["Humid Max alarm"].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[1].alarmMax);
-                    chart1.Series["Humid Min alarm"].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[1].alarmMin);
+                    chart1.Series["Humid Max alarm"].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[1].alarmMax);
+                    chart1.Series["Humid Min alarm"].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[1].alarmMin);
                 }
             }
 
             if (dev.checkdevice == "TV")
             {
-                chart1.Series[1].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[1].curent_value);
-                chart1.Series[2].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[2].curent_value);
-                chart1.Series[3].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[3].curent_value);
+                chart1.Series[1].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[1].curent_value);
+                chart1.Series[2].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[2].curent_value);
+                chart1.Series[3].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[3].curent_value);
 
                 chart1.Series[1].Name = "Vib_X(G)  " + dev.channels[1].curent_value.ToString();
                 chart1.Series[2].Name = "Vib_Y(G)  " + dev.channels[2].curent_value.ToString();
@@ -914,9 +914,9 @@ namespace IxreRen
             }
             else if (dev.checkdevice == "HV")
             {
-                chart1.Series[2].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[2].curent_value);
-                chart1.Series[3].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[3].curent_value);
-                chart1.Series[4].Points.AddXY((dt.AddSeconds((double)dev.intervalTime)).ToLongTimeString(), dev.channels[4].curent_value);
+                chart1.Series[2].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[2].curent_value);
+                chart1.Series[3].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[3].curent_value);
+                chart1.Series[4].Points.AddXY(dt.AddSeconds(dev.intervalTime).ToLongTimeString(), dev.channels[4].curent_value);
 
                 chart1.Series[2].Name = "Vib_X(G)  " + dev.channels[2].curent_value.ToString();
                 chart1.Series[3].Name = "Vib_Y(G)  " + dev.channels[3].curent_value.ToString();

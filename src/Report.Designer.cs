@@ -29,7 +29,7 @@ namespace IxreRen
         private string reportName = "";
         private List<reportData> listData = new List<reportData>();
         private List<reportSum> listSum = new List<reportSum>();
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private ReportViewer reportViewer1;
         private BindingSource reportDataBindingSource;
         private BindingSource reportSumBindingSource;
@@ -225,7 +225,7 @@ namespace IxreRen
             var[4] = new ReportParameter("paraStartTime", timeStart);
             var[5] = new ReportParameter("paraDelay", timedelay);
             var[6] = new ReportParameter("paraStoptime", timeStop);
-            this.reportViewer1.LocalReport.SetParameters((IEnumerable<ReportParameter>)var);
+            this.reportViewer1.LocalReport.SetParameters(var);
             this.WindowState = FormWindowState.Normal;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.reportViewer1.RefreshReport();
@@ -240,7 +240,7 @@ namespace IxreRen
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)new Container();
+            this.components = new Container();
             ReportDataSource reportDataSource1 = new ReportDataSource();
             ReportDataSource reportDataSource2 = new ReportDataSource();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Report));
@@ -256,9 +256,9 @@ namespace IxreRen
             this.DevicesBindingSource.DataSource = typeof(Device);
             this.reportViewer1.Dock = DockStyle.Fill;
             reportDataSource1.Name = "DataSet2";
-            reportDataSource1.Value = (object)reportSumBindingSource;
+            reportDataSource1.Value = reportSumBindingSource;
             reportDataSource2.Name = "DataSet1";
-            reportDataSource2.Value = (object)this.DevicesBindingSource;
+            reportDataSource2.Value = this.DevicesBindingSource;
             this.reportViewer1.LocalReport.DataSources.Add(reportDataSource1);
             this.reportViewer1.LocalReport.DataSources.Add(reportDataSource2);
             this.reportViewer1.LocalReport.ReportEmbeddedResource = "IxreRen.ReportSumarry.rdlc";
@@ -266,14 +266,14 @@ namespace IxreRen
             this.reportViewer1.Margin = new Padding(4, 4, 4, 4);
             this.reportViewer1.Name = "reportViewer1";
             this.reportViewer1.PageCountMode = PageCountMode.Estimate;
-            this.reportViewer1.ServerReport.BearerToken = (string)null;
+            this.reportViewer1.ServerReport.BearerToken = null;
             this.reportViewer1.Size = new Size(1156, 667);
             this.reportViewer1.TabIndex = 0;
             this.reportDataBindingSource.DataSource = typeof(reportData);
             this.AutoScaleDimensions = new SizeF(8f, 16f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1156, 667);
-            this.Controls.Add((Control)this.reportViewer1);
+            this.Controls.Add(this.reportViewer1);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Margin = new Padding(4, 4, 4, 4);
             this.Name = "Report";

@@ -221,7 +221,7 @@ namespace IxreRen
                             // position; block 2 with j = 5 gives 62.
                             for (int j = 1; j < 61; j = j + 2)
                             {
-                                dev.channels[0].data.Add((double)(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0));
+                                dev.channels[0].data.Add(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0);
                                 if ((this.buf[j + 1] & 1) == 1 )
                                 {
                                     dev.channels[0].markdown.Add(i * 30 + (j + 1) / 2 - 1);
@@ -267,7 +267,7 @@ namespace IxreRen
                                     // with getData rather than getData2.
                                     for (int j = 1; j < 63; j = j + 2)
                                     {
-                                        dev.channels[0].data.Add((double)(mFunction.getData(this.buf[j], this.buf[j + 1]) / 10.0));
+                                        dev.channels[0].data.Add(mFunction.getData(this.buf[j], this.buf[j + 1]) / 10.0);
                                     }
                                 }
                             } while (!checkR && cnt < 10);
@@ -301,7 +301,7 @@ namespace IxreRen
                                 {
                                     for (int j = 1; j < 63; j = j + 2)
                                     {
-                                        dev.channels[1].data.Add((double)(mFunction.getData(this.buf[j], this.buf[j + 1]) / 10.0));
+                                        dev.channels[1].data.Add(mFunction.getData(this.buf[j], this.buf[j + 1]) / 10.0);
                                     }
                                 }
                             } while (!checkR && cnt < 10);
@@ -335,7 +335,7 @@ namespace IxreRen
                             {
                                 for (int j = 1; j < 61; j = j + 2)
                                 {
-                                    dev.channels[0].data.Add((double)(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0));
+                                    dev.channels[0].data.Add(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0);
 
                                     if ((this.buf[j + 1] & 1) == 1 )
                                     {
@@ -385,7 +385,7 @@ namespace IxreRen
                         {
                             for (int j = 1; j < 61; j = j + 2)
                             {
-                                dev.channels[0].data.Add((double)(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0));
+                                dev.channels[0].data.Add(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0);
                                 
                                 if ((this.buf[j + 1] & 1) == 1)
                                 {
@@ -465,7 +465,7 @@ namespace IxreRen
                         {
                             for (int j = 1; j < 61; j = j + 2)
                             {
-                                dev.channels[0].data.Add((double)(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0));
+                                dev.channels[0].data.Add(mFunction.getData2(this.buf[j], this.buf[j + 1]) / 10.0);
 
                                 if ((this.buf[j + 1] & 1) == 1)
                                 {
@@ -548,7 +548,7 @@ namespace IxreRen
                 // Wrapped memory: this collects every index whose channel 0 value, after the /10.0
                 // scaling, equals exactly 1631.9. The first such index splits the newer samples
                 // before it from the older ones after it.
-                List<int> maxIndex = Enumerable.ToList<int>(Enumerable.Where<int>(Enumerable.Range(0, dev.channels[0].data.Count), i => dev.channels[0].data[i] == 1631.9));
+                List<int> maxIndex = Enumerable.Range(0, dev.channels[0].data.Count).Where(i => dev.channels[0].data[i] == 1631.9).ToList();
                 int len = dev.channels[0].data.Count;
                 // Everything from the second marker on is cut from every channel, so all channels
                 // keep the same length before the rotation.
@@ -632,7 +632,7 @@ namespace IxreRen
             {
                 // Without wrapping, the first value at or above 1631.9 ends the recording. That
                 // index and everything after it are dropped from all channels.
-                List<int> maxIndex = Enumerable.ToList<int>(Enumerable.Where<int>(Enumerable.Range(0, dev.channels[0].data.Count), i => dev.channels[0].data[i] >= 1631.9));
+                List<int> maxIndex = Enumerable.Range(0, dev.channels[0].data.Count).Where(i => dev.channels[0].data[i] >= 1631.9).ToList();
                 if (maxIndex.Count > 0)
                 {
                     int from = maxIndex[0];

@@ -81,7 +81,7 @@ namespace IxreRen
         {
             for (int i = 1; i < 61; i += 2)
             {
-                data.Add(getData2(buf[i], buf[i + 1]) / (double)10);
+                data.Add(getData2(buf[i], buf[i + 1]) / 10d);
             }
             return data;
         }
@@ -89,7 +89,7 @@ namespace IxreRen
         {
             for (int i = 1; i < 61; i += 2)
             {
-                data.Add(getData2(buf[i], buf[i + 1]) / (double)1000);
+                data.Add(getData2(buf[i], buf[i + 1]) / 1000d);
             }
             return data;
         }
@@ -158,11 +158,11 @@ namespace IxreRen
         /// </summary>
         public static double ExchangeF2C(double _F)
         {
-            return Math.Round((_F - 32) * 5 / (double)9, 2);
+            return Math.Round((_F - 32) * 5 / 9d, 2);
         }
         public static double ExchangeC2F(double _C)
         {
-            return Math.Round(_C * (double)1.8 + 32, 2);
+            return Math.Round(_C * 1.8 + 32, 2);
         }
         /// <summary>
         /// Inputs are in Celsius, with a fixed activation ratio of 10000 K. A single reading
@@ -234,9 +234,9 @@ namespace IxreRen
             string result = "";
 
             int day = Convert.ToInt32(sec) / 86400;
-            int hour = int.Parse(Math.Truncate((decimal)(sec % 86400 / 3600)).ToString());
-            int min = int.Parse(Math.Truncate((decimal)(sec % 86400 % 3600) / 60).ToString());
-            int second = int.Parse((sec % 60).ToString());
+            int hour = (int)(sec % 86400 / 3600);
+            int min = (int)(sec % 86400 % 3600 / 60);
+            int second = (int)(sec % 60);
 
             result = day.ToString() + " Day " + hour.ToString("00") + ":" + min.ToString("00") + ":" + second.ToString("00");
 
