@@ -14,7 +14,6 @@ namespace IxreRen
         double tmpOff = 0;
         double tmpHum = 0;
         Device dev = new Device();
-        double tmpActual = 0;
         double tmpRef = 0;
         /// <summary>
         /// All languages use the same resource set. Only the culture passed to GetString differs.

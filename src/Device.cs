@@ -515,7 +515,6 @@ namespace IxreRen
                             if (buffer[12] >= 1) stoptime = stoptime.AddYears(buffer[12] - 1 + 2000);
                             else stoptime = stoptime.AddYears(buffer[12] + 2000);
 
-                            serial_number = "";
                             // The serial is ten bytes from offset 22 with trailing zero bytes
                             // trimmed.
                             serial_number = Encoding.UTF8.GetString(buffer, 22, 10).TrimEnd('\0');
@@ -1654,9 +1653,7 @@ namespace IxreRen
                 Write(buffer);
                 Thread.Sleep(15);
                 ReadTimeOut(buffer);
-                string a = mFunction.ArrayToStr(ref buffer, 1, 2);
-                if (a == "OK") return true;
-                return false;
+                return mFunction.ArrayToStr(ref buffer, 1, 2) == "OK";
             }
             catch
             {

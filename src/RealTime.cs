@@ -965,8 +965,7 @@ namespace IxreRen
             btnStop.Text = res.GetString("stop", cul);
             // ----------- time zone --------------------
             tstxtModel.TextBox.Text = dev.productString + "-" + dev.serial_number;
-            ReadOnlyCollection<TimeZoneInfo> tzCollection;
-            tzCollection = TimeZoneInfo.GetSystemTimeZones();
+            ReadOnlyCollection<TimeZoneInfo> tzCollection = TimeZoneInfo.GetSystemTimeZones();
             for (int i = 0; i < tzCollection.Count; i++)
             {
                 clsTimezone timeZone = new clsTimezone();

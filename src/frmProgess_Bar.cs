@@ -543,7 +543,7 @@ namespace IxreRen
             // rotate at, so its samples are kept in the order read, as unwrapped ones are.
             if (dev.continu_Mem_count != 0 && dev.channels[0].data.Contains(1631.9)) // remove the end of data
             {
-                List<double> tmp = new List<double>();
+                List<double> tmp;
                 int lastIndex = 0;
                 // Wrapped memory: this collects every index whose channel 0 value, after the /10.0
                 // scaling, equals exactly 1631.9. The first such index splits the newer samples

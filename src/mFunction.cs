@@ -19,8 +19,7 @@ namespace IxreRen
         /// </summary>
         public static void StrToArray(string s, ref byte[] a, short offset)
         {
-            long i = 0L;
-            i = 1L;
+            long i = 1L;
             while (i <= s.Length)
             {
                 a[offset + i - 1] = Encoding.ASCII.GetBytes(s.Substring(Convert.ToInt32(i - 1), 1))[0];
@@ -35,17 +34,15 @@ namespace IxreRen
         /// </summary>
         public static string ArrayToStr(ref byte[] a, int offset, int len)
         {
-            string ArrayToStr = null;
+            string result = "";
             int i = 0;
-            ArrayToStr = "";
-            i = 0;
             while (i < len && a[i + offset] != 0)
             {
-                ArrayToStr += ((char)a[i + offset]).ToString();
+                result += ((char)a[i + offset]).ToString();
                 i += 1;
             }
 
-            return ArrayToStr;
+            return result;
         }
         /// <summary>
         /// Joins two bytes high-first. Sums above 32768 are made negative by subtracting 65536,
@@ -53,8 +50,7 @@ namespace IxreRen
         /// </summary>
         public static double getData(byte high_byte, byte low_byte)
         {
-            int tempResult = 0;
-            tempResult = 256 * high_byte + low_byte;
+            int tempResult = 256 * high_byte + low_byte;
             if (tempResult > 32768)
                 tempResult = tempResult - 1 - 0xffff;
             return tempResult;
@@ -65,8 +61,7 @@ namespace IxreRen
         /// </summary>
         public static double getData2(byte high_byte, byte low_byte)
         {
-            int tempResult = 0;
-            tempResult = 256 * high_byte + low_byte;
+            int tempResult = 256 * high_byte + low_byte;
             tempResult >>= 1;
             if (tempResult > 16384)
                 tempResult -= 0x8000;
@@ -171,15 +166,12 @@ namespace IxreRen
         public static double MKT(List<double> Data)
         {
             double upMKTSum = 0;
-            double returnValue = 0;
-            double resultMKT = 0;
-            resultMKT = Math.Exp(1);
 
             for (int i = 0; i < Data.Count; i++)
             {
-                upMKTSum += Math.Pow(resultMKT, -10000 / (Data[i] + 273.15));
+                upMKTSum += Math.Pow(Math.E, -10000 / (Data[i] + 273.15));
             }
-            returnValue = 10000 / (-(Math.Log(upMKTSum / Data.Count))) - 273.15;
+            double returnValue = 10000 / (-(Math.Log(upMKTSum / Data.Count))) - 273.15;
             return Math.Round(returnValue, 2);
         }
         /// <summary>
@@ -231,14 +223,12 @@ namespace IxreRen
         /// </summary>
         public static string Sec2Day(long sec)
         {
-            string result = "";
-
             int day = Convert.ToInt32(sec) / 86400;
             int hour = (int)(sec % 86400 / 3600);
             int min = (int)(sec % 86400 % 3600 / 60);
             int second = (int)(sec % 60);
 
-            result = day.ToString() + " Day " + hour.ToString("00") + ":" + min.ToString("00") + ":" + second.ToString("00");
+            string result = day.ToString() + " Day " + hour.ToString("00") + ":" + min.ToString("00") + ":" + second.ToString("00");
 
             return result;
         }
