@@ -43,7 +43,7 @@ namespace IxreRen
         private ResourceManager res;
         private CultureInfo cul;
         // -------------------------------------
-        private clsTimezone desninationTz;
+        private clsTimezone destinationTz;
 
         private IContainer components = null;
         private System.Windows.Forms.Timer timer1;
@@ -209,15 +209,15 @@ namespace IxreRen
             }
             chart1.ChartAreas[0].AxisY.StripLines.Add(srlineMax);
 
-            StripLine srlineMix = new StripLine();
+            StripLine srlineMin = new StripLine();
             {
-                srlineMix.IntervalOffset = -80;
-                srlineMix.StripWidth = Math.Abs(alarmMin + 80);
-                srlineMix.Text = "Temp Min Alarm";
-                srlineMix.Interval = 0;
-                srlineMix.BackColor = Color.LightCyan;      
+                srlineMin.IntervalOffset = -80;
+                srlineMin.StripWidth = Math.Abs(alarmMin + 80);
+                srlineMin.Text = "Temp Min Alarm";
+                srlineMin.Interval = 0;
+                srlineMin.BackColor = Color.LightCyan;      
             }
-            chart1.ChartAreas[0].AxisY.StripLines.Add(srlineMix);
+            chart1.ChartAreas[0].AxisY.StripLines.Add(srlineMin);
         }           
 
         /// <summary>
@@ -426,11 +426,11 @@ namespace IxreRen
         {
             // ShowDialog is modal, but its message loop still runs timer1, so polling continues
             // while the colour dialog is open.
-            frmGraph abc = new frmGraph(dev,"");
-            frmchangeColor frmcl = new frmchangeColor(abc, this, "realtime",dev);
+            frmGraph graph = new frmGraph(dev,"");
+            frmchangeColor frmcl = new frmchangeColor(graph, this, "realtime",dev);
             frmcl.ShowDialog();
             frmcl.Dispose();
-            abc.Dispose();
+            graph.Dispose();
         }
 
         /// <summary>
@@ -564,15 +564,15 @@ namespace IxreRen
                                 }
                                 chart1.ChartAreas[1].AxisY.StripLines.Add(srlineMax);
 
-                                StripLine srlineMix = new StripLine();
+                                StripLine srlineMin = new StripLine();
                                 {
-                                    srlineMix.IntervalOffset = -80;
-                                    srlineMix.StripWidth = Math.Abs(dev.channels[1].alarmMin + 80);
-                                    srlineMix.Text = "Min alarm";
-                                    srlineMix.Interval = 0;
-                                    srlineMix.BackColor = Color.LightCyan;
+                                    srlineMin.IntervalOffset = -80;
+                                    srlineMin.StripWidth = Math.Abs(dev.channels[1].alarmMin + 80);
+                                    srlineMin.Text = "Min alarm";
+                                    srlineMin.Interval = 0;
+                                    srlineMin.BackColor = Color.LightCyan;
                                 }
-                                chart1.ChartAreas[1].AxisY.StripLines.Add(srlineMix);
+                                chart1.ChartAreas[1].AxisY.StripLines.Add(srlineMin);
                             }
                             {
                                 if (ckbShowX.Checked == true)
@@ -663,15 +663,15 @@ namespace IxreRen
                                 }
                                 chart1.ChartAreas[1].AxisY.StripLines.Add(srlineMax);
 
-                                StripLine srlineMix = new StripLine();
+                                StripLine srlineMin = new StripLine();
                                 {
-                                    srlineMix.IntervalOffset = -80;
-                                    srlineMix.StripWidth = Math.Abs(dev.channels[2].alarmMin + 80);
-                                    srlineMix.Text = "Min";
-                                    srlineMix.Interval = 0;
-                                    srlineMix.BackColor = Color.LightCyan;
+                                    srlineMin.IntervalOffset = -80;
+                                    srlineMin.StripWidth = Math.Abs(dev.channels[2].alarmMin + 80);
+                                    srlineMin.Text = "Min";
+                                    srlineMin.Interval = 0;
+                                    srlineMin.BackColor = Color.LightCyan;
                                 }
-                                chart1.ChartAreas[1].AxisY.StripLines.Add(srlineMix);
+                                chart1.ChartAreas[1].AxisY.StripLines.Add(srlineMin);
                             }
                             {
                                 if (ckbShowX.Checked == true)
@@ -766,17 +766,17 @@ namespace IxreRen
                         chart1.ChartAreas[0].AxisY2.IsStartedFromZero = false;
 
                         // --------------------------
-                        Title tille = new Title();  // Tiêu đề
+                        Title title = new Title();  // Tiêu đề
                         {
-                            tille.Text = "Model: " + dev.productString + "-" + dev.serial_number + "  Start at: " + dev.starttime;
-                            tille.Alignment = ContentAlignment.BottomCenter;
-                            tille.Docking = Docking.Bottom;
-                            tille.BorderDashStyle = ChartDashStyle.Solid;
-                            tille.ShadowColor = System.Drawing.Color.AliceBlue;
-                            tille.TextStyle = TextStyle.Shadow;
-                            tille.Font = new Font("Time New Roman", 13, FontStyle.Bold);
+                            title.Text = "Model: " + dev.productString + "-" + dev.serial_number + "  Start at: " + dev.starttime;
+                            title.Alignment = ContentAlignment.BottomCenter;
+                            title.Docking = Docking.Bottom;
+                            title.BorderDashStyle = ChartDashStyle.Solid;
+                            title.ShadowColor = System.Drawing.Color.AliceBlue;
+                            title.TextStyle = TextStyle.Shadow;
+                            title.Font = new Font("Time New Roman", 13, FontStyle.Bold);
                         }
-                        chart1.Titles.Add(tille);
+                        chart1.Titles.Add(title);
                     }
                 }
             }
@@ -785,7 +785,7 @@ namespace IxreRen
         /// <summary>
         /// Stops polling only. Points already on the chart are kept, and Start can resume.
         /// </summary>
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void btnStop_Click(object sender, EventArgs e)
         {
             timer1.Stop();
             buttonStart.Enabled = true;
@@ -804,7 +804,7 @@ namespace IxreRen
 
         private void tscbbTimezone_SelectedIndexChanged(object sender, EventArgs e)
         {
-            desninationTz = (clsTimezone)tscbbTimezone.ComboBox.SelectedItem;
+            destinationTz = (clsTimezone)tscbbTimezone.ComboBox.SelectedItem;
             // Writes the first point's XValue to the console before the points are cleared.
             if (chart1.Series[0].Points.Count > 0)
             {
@@ -818,7 +818,7 @@ namespace IxreRen
 
             if (chart1.Titles.Count > 0)
             {
-                chart1.Titles[0].Text = res.GetString("model", cul) + ":" + dev.productString + "-" + dev.serial_number + res.GetString("start_at", cul) + TimeZoneInfo.ConvertTimeBySystemTimeZoneId(dev.starttime, dev.time_zoneId, desninationTz.id);
+                chart1.Titles[0].Text = res.GetString("model", cul) + ":" + dev.productString + "-" + dev.serial_number + res.GetString("start_at", cul) + TimeZoneInfo.ConvertTimeBySystemTimeZoneId(dev.starttime, dev.time_zoneId, destinationTz.id);
             }
         }
 
@@ -860,12 +860,12 @@ namespace IxreRen
             }
             // Vẽ chart bên trái
             
-            DateTime gtTemp = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Unspecified);
+            DateTime now = DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Unspecified);
             
-            // desninationTz is assigned only by the time zone combo's SelectedIndexChanged, which
+            // destinationTz is assigned only by the time zone combo's SelectedIndexChanged, which
             // fires when Load matches dev.time_zone or when the user picks a zone. Until then (the
             // logger's zone is not in the system's list) the logger's own zone is used.
-            dt = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(gtTemp, TimeZoneInfo.Local.Id, desninationTz == null ? dev.time_zoneId : desninationTz.id);    // Đổi Time Ban đầu đến Time target
+            dt = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(now, TimeZoneInfo.Local.Id, destinationTz == null ? dev.time_zoneId : destinationTz.id);    // Đổi Time Ban đầu đến Time target
             if (unit == "F") // C to F 
             {
                 // In F mode the reading is converted in place on the channel before it is plotted
@@ -977,7 +977,7 @@ namespace IxreRen
             tscbbTimezone.ComboBox.ValueMember = "id";
             // Combo items were added in the same order as tzCollection, so index j here is the
             // matching combo index. Setting SelectedIndex raises SelectedIndexChanged, which fills
-            // desninationTz.
+            // destinationTz.
             for (int j = 0; j < tzCollection.Count; j++)
             {
                 if (dev.time_zone == tzCollection[j].DisplayName)
@@ -1599,7 +1599,7 @@ namespace IxreRen
             this.btnStop.Name = "btnStop";
             this.btnStop.Size = new System.Drawing.Size(89, 34);
             this.btnStop.Text = "Stop";
-            this.btnStop.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // ckbShowZ
             // 

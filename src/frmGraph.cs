@@ -30,7 +30,7 @@ namespace IxreRen
         private bool showlegend;
         private bool elapsed;
         private bool showvalue;
-        private clsTimezone desninationTz;
+        private clsTimezone destinationTz;
         private ResourceManager res;
         private CultureInfo cul;
 
@@ -133,7 +133,7 @@ namespace IxreRen
                     break;
                 }
             }
-            if (desninationTz == null)
+            if (destinationTz == null)
                 ShowTimeAxis();
             this.WindowState = FormWindowState.Maximized;
         }
@@ -219,8 +219,8 @@ namespace IxreRen
         private void ShowTimeAxis()
         {
             DateTime start = dev.startRecord;
-            if (desninationTz != null)
-                start = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(dev.startRecord, dev.time_zoneId, desninationTz.id);
+            if (destinationTz != null)
+                start = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(dev.startRecord, dev.time_zoneId, destinationTz.id);
             for (int i = 0; i < chart1.Series.Count; i++)
             {
                 for (int k = 0; k < chart1.Series[i].Points.Count; k++)
@@ -237,7 +237,7 @@ namespace IxreRen
 
         private void tscbbTimezone_SelectedIndexChanged(object sender, EventArgs e)
         {
-            desninationTz = (clsTimezone)tscbbTimezone.ComboBox.SelectedItem;
+            destinationTz = (clsTimezone)tscbbTimezone.ComboBox.SelectedItem;
             ShowTimeAxis();
         }
 
@@ -292,8 +292,8 @@ namespace IxreRen
         {
             // With no zone chosen (the logger's zone is not in the system's list), the report keeps
             // the logger's own zone, as the time axis does.
-            Report rp = desninationTz == null ? new Report(reportName, dev, dev.time_zone, dev.time_zoneId)
-                : new Report(reportName, dev, desninationTz.name, desninationTz.id);
+            Report rp = destinationTz == null ? new Report(reportName, dev, dev.time_zone, dev.time_zoneId)
+                : new Report(reportName, dev, destinationTz.name, destinationTz.id);
             rp.MdiParent = this.MdiParent;
             rp.Show();
         }
