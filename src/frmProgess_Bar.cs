@@ -145,14 +145,14 @@ namespace IxreRen
                 }
             }
 
-            // num1 is the highest block index to read. The loops read blocks 0..num1, and each
-            // block gives 30 samples per channel.
-            int num1 = 0;
+            // lastBlock is the highest block index to read. The loops read blocks 0..lastBlock, and
+            // each block gives 30 samples per channel.
+            int lastBlock = 0;
             if (dev.continu_Mem_count > 0)
             {
                 // Wrapped memory is read in full. An eepromdatasize of 1000 gives 1000 / 30 + 2 =
                 // 35, so 36 blocks are read.
-                num1 = dev.eepromdatasize / 30 + 2;
+                lastBlock = dev.eepromdatasize / 30 + 2;
             } else
             {
                 if (dev.devStt == Device.stopped)
@@ -161,23 +161,23 @@ namespace IxreRen
                     // division. Ten hours at a 60 s interval gives 36000 / 1800 + 2 = 22. A stop
                     // time before the start makes the result negative or zero, and 540 is used
                     // instead (the progress divides by it).
-                    num1 = (int)(dev.stoptime - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 2;
-                    if (num1 <= 0 )
+                    lastBlock = (int)(dev.stoptime - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 2;
+                    if (lastBlock <= 0 )
                     {
-                        num1 = 540;
+                        lastBlock = 540;
                     }
                 }
                 else
                 {
                     if (dev.productString == "TH-1B")
                     {
-                        num1 = (int)(dev.stoptime - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 2;
+                        lastBlock = (int)(dev.stoptime - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 2;
                     }
                     else
                     {
                         // A running logger is read up to its current clock, with two more blocks
                         // of margin than the other cases.
-                        num1 = (int)(dev.realtimeOnDev - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 4;
+                        lastBlock = (int)(dev.realtimeOnDev - dev.starttime).TotalSeconds / (dev.intervalTime * 30) + 4;
                     }
                 }
             }
@@ -194,7 +194,7 @@ namespace IxreRen
             int cnt = 0;
             if (dev.checkdevice == "TE")
             {
-                for (int i = 0; i <= num1; i++)
+                for (int i = 0; i <= lastBlock; i++)
                 {
                     if (backgroundWorker1.CancellationPending)
                     {
@@ -230,14 +230,14 @@ namespace IxreRen
                         }
                     } while (!checkR && cnt < 10);
                     cnt = 0;
-                    backgroundWorker1.ReportProgress(100 * i / num1);
+                    backgroundWorker1.ReportProgress(100 * i / lastBlock);
                 }
             }
             else if ( dev.checkdevice == "TH" )
             {
                 cnt = 0;
                 // TH-1B sends no block number. A request with buf[2] = 0 goes first, then the
-                // buf[2] = 1 request is repeated num1 + 1 times.
+                // buf[2] = 1 request is repeated lastBlock + 1 times.
                 if (dev.productString.Contains("1B"))
                 {
                     this.buf[0] = 1;
@@ -246,7 +246,7 @@ namespace IxreRen
                     if (dev.ReadData(buf))
                     {
 
-                        for (int i = 0; i <= num1; i++)
+                        for (int i = 0; i <= lastBlock; i++)
                         {
                             if (backgroundWorker1.CancellationPending)
                             {
@@ -273,7 +273,7 @@ namespace IxreRen
                             } while (!checkR && cnt < 10);
                             cnt = 0;
                             // The first pass fills 0 to 50 percent and the second pass 50 to 100.
-                            backgroundWorker1.ReportProgress(100 * i / (num1 * 2));
+                            backgroundWorker1.ReportProgress(100 * i / (lastBlock * 2));
                         }
 
                     }
@@ -288,7 +288,7 @@ namespace IxreRen
 
                         // This pass doesn't poll CancellationPending, so a close request takes
                         // effect only after it ends.
-                        for (int i = 0; i <= num1; i++)
+                        for (int i = 0; i <= lastBlock; i++)
                         {
                             do
                             {
@@ -306,7 +306,7 @@ namespace IxreRen
                                 }
                             } while (!checkR && cnt < 10);
 
-                            backgroundWorker1.ReportProgress(100 * i / (num1 * 2)+ 50);
+                            backgroundWorker1.ReportProgress(100 * i / (lastBlock * 2)+ 50);
 
                             cnt = 0;
                         }
@@ -315,7 +315,7 @@ namespace IxreRen
                 }
                 else
                 {
-                    for (int i = 0; i <= num1; i++)
+                    for (int i = 0; i <= lastBlock; i++)
                     {
                         if (backgroundWorker1.CancellationPending)
                         {
@@ -358,14 +358,14 @@ namespace IxreRen
                                 mFunction.get30Data(this.buf, dev.channels[1].data);
                             }
                         } while (!checkR && cnt < 10);
-                        backgroundWorker1.ReportProgress(100 * i / num1);
+                        backgroundWorker1.ReportProgress(100 * i / lastBlock);
                         cnt = 0;
                     }
                 }
             }
             else if (dev.checkdevice == "TV")
             {
-                for (int i = 0; i <= num1; i++)
+                for (int i = 0; i <= lastBlock; i++)
                 {
                     if (backgroundWorker1.CancellationPending)
                     {
@@ -439,13 +439,13 @@ namespace IxreRen
                         }
                     } while (!checkR && cnt < 10);
                     cnt = 0;
-                    backgroundWorker1.ReportProgress(100 * i / num1);
+                    backgroundWorker1.ReportProgress(100 * i / lastBlock);
 
                 }
             }
             else if (dev.checkdevice == "HV")
             {
-                for (int i = 0; i <= num1; i++)
+                for (int i = 0; i <= lastBlock; i++)
                 {
                     if (backgroundWorker1.CancellationPending)
                     {
@@ -533,7 +533,7 @@ namespace IxreRen
                         }
                     } while (!checkR && cnt < 10);
                     cnt = 0;
-                    backgroundWorker1.ReportProgress(100 * i / num1);
+                    backgroundWorker1.ReportProgress(100 * i / lastBlock);
 
                 }
             }
