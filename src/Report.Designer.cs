@@ -57,7 +57,7 @@ namespace IxreRen
                  this.Icon = Properties.Resources.ic_launcher_round;
             }
             this.Icon = (Icon)this.Icon.Clone();
-            int cout = dev.channels[0].data.Count;
+            int count = dev.channels[0].data.Count;
 
             DateTime localDT = new DateTime(2000, 1, 1, 0, 0, 0);
             int high = 0;
@@ -100,13 +100,13 @@ namespace IxreRen
 
                 rps.timenoAlarm = mFunction.Sec2Day((long)Math.Round(timesp.TotalSeconds, 0) - high - low);
                 List<double> sorted = dev.channels[i].data.OrderBy(x => x).ToList();
-                if(cout%2!=0)
+                if(count%2!=0)
                 {
-                    rps.median = sorted[cout / 2];
+                    rps.median = sorted[count / 2];
                 }    
                 else
                 {
-                    rps.median = (sorted[(cout - 1) / 2] + sorted[((cout - 1) / 2) + 1]) / 2;
+                    rps.median = (sorted[(count - 1) / 2] + sorted[((count - 1) / 2) + 1]) / 2;
                 }
                
                 if (i==0)
@@ -120,7 +120,7 @@ namespace IxreRen
                 rps.standartDeviation = Math.Round(mFunction.StandardDeviation(dev.channels[i].data), 2);
                 listSum.Add(rps);
             }
-            for (int i = 0; i < cout; i++)
+            for (int i = 0; i < count; i++)
             {
                 this.rpd = new reportData();
                 this.rpd.temp = dev.channels[0].data[i];
@@ -190,22 +190,22 @@ namespace IxreRen
             DevicesBindingSource.DataSource = dev;
             reportSumBindingSource.DataSource = listSum;
             this.reportViewer1.LocalReport.EnableExternalImages = true;
-            ReportParameter[] var = new ReportParameter[7];
+            ReportParameter[] parameters = new ReportParameter[7];
             Uri path = new Uri(mFunction.imagepath);
             string localpath = path.AbsoluteUri;
             string timeDown = "";
-            int dowcount = dev.channels[0].markdown.Count;
+            int markCount = dev.channels[0].markdown.Count;
             if (dev.channels[0].markdown.Count == 1)
             {
-                timeDown = listData[dev.channels[0].markdown[dowcount - 1]].xdate;
+                timeDown = listData[dev.channels[0].markdown[markCount - 1]].xdate;
             }
             else if (dev.channels[0].markdown.Count == 2)
             {
-                timeDown = listData[dev.channels[0].markdown[dowcount - 2]].xdate + ", " + listData[dev.channels[0].markdown[dowcount - 1]].xdate;
+                timeDown = listData[dev.channels[0].markdown[markCount - 2]].xdate + ", " + listData[dev.channels[0].markdown[markCount - 1]].xdate;
             }
             else if (dev.channels[0].markdown.Count > 2)
             {
-                timeDown = listData[dev.channels[0].markdown[dowcount - 3]].xdate + ", " + listData[dev.channels[0].markdown[dowcount - 2]].xdate + ", " + listData[dev.channels[0].markdown[(dowcount - 1)]].xdate;
+                timeDown = listData[dev.channels[0].markdown[markCount - 3]].xdate + ", " + listData[dev.channels[0].markdown[markCount - 2]].xdate + ", " + listData[dev.channels[0].markdown[(markCount - 1)]].xdate;
             }
             else
             {
@@ -218,14 +218,14 @@ namespace IxreRen
             string timeStop = stop.ToString("HH:mm:ss dd/MM/yyyy");
             TimeSpan delay = TimeSpan.FromSeconds(dev.delay_time);
             string timedelay = delay.ToString(@"d\d\:h\h\:m\m\:s\s");
-            var[0] = new ReportParameter("paraImages", localpath);
-            var[1] = new ReportParameter("paraEclapse", elapsed);
-            var[2] = new ReportParameter("para3download", timeDown);
-            var[3] = new ReportParameter("paraTimezone", timezoneSelected);
-            var[4] = new ReportParameter("paraStartTime", timeStart);
-            var[5] = new ReportParameter("paraDelay", timedelay);
-            var[6] = new ReportParameter("paraStoptime", timeStop);
-            this.reportViewer1.LocalReport.SetParameters(var);
+            parameters[0] = new ReportParameter("paraImages", localpath);
+            parameters[1] = new ReportParameter("paraEclapse", elapsed);
+            parameters[2] = new ReportParameter("para3download", timeDown);
+            parameters[3] = new ReportParameter("paraTimezone", timezoneSelected);
+            parameters[4] = new ReportParameter("paraStartTime", timeStart);
+            parameters[5] = new ReportParameter("paraDelay", timedelay);
+            parameters[6] = new ReportParameter("paraStoptime", timeStop);
+            this.reportViewer1.LocalReport.SetParameters(parameters);
             this.WindowState = FormWindowState.Normal;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.reportViewer1.RefreshReport();
