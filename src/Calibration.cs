@@ -11,10 +11,10 @@ namespace IxreRen
         /// Offsets are kept in the shown unit and rounded to one decimal. The ±12.7 limit in
         /// btnWrite_Click applies to these values.
         /// </summary>
-        double tmpOff = 0;
-        double tmpHum = 0;
+        double offsetTemp = 0;
+        double offsetHumid = 0;
         Device dev = new Device();
-        double tmpRef = 0;
+        double refTemp = 0;
         /// <summary>
         /// All languages use the same resource set. Only the culture passed to GetString differs.
         /// </summary>
@@ -171,7 +171,7 @@ namespace IxreRen
                 lblreftemp.Visible = false;
                 txtActualtemp.Visible = false;
                 txtValuetemp.Visible = false;
-                tmpOff = 0;
+                offsetTemp = 0;
             }
         }
 
@@ -186,7 +186,7 @@ namespace IxreRen
             // parsed like any other.
             if (txtValuetemp.Text == "")
             {
-                tmpOff = 0;
+                offsetTemp = 0;
             }
             else
             {
@@ -204,8 +204,8 @@ namespace IxreRen
                     }
                     // Parsing with the invariant culture makes a dot the only decimal separator,
                     // whatever the UI language.
-                    tmpOff = Math.Round(Double.Parse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture) - Double.Parse(txtActualtemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture), 1);
-                    lblOffsettemp.Text = tmpOff.ToString();
+                    offsetTemp = Math.Round(Double.Parse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture) - Double.Parse(txtActualtemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture), 1);
+                    lblOffsettemp.Text = offsetTemp.ToString();
                     lbloftemp.Text = res_man.GetString("offset", cul);
                 }
                 catch (Exception) { }
@@ -251,13 +251,13 @@ namespace IxreRen
             // An unchecked section is sent to the device as 0.
             if (!ckbCalibTemp.Checked)
             {
-                tmpOff = 0;
+                offsetTemp = 0;
             }
             if (!ckbCalibHumid.Checked)
             {
-                tmpHum = 0;
+                offsetHumid = 0;
             }
-            if (tmpOff > 12.7 || tmpOff < -12.7)
+            if (offsetTemp > 12.7 || offsetTemp < -12.7)
             {
                 MessageBox.Show(res_man.GetString("the_offset_temp_should_be_between", cul));
 
@@ -265,13 +265,13 @@ namespace IxreRen
             }
             else
             {
-                if (tmpHum > 12.7 || tmpHum < -12.7)
+                if (offsetHumid > 12.7 || offsetHumid < -12.7)
                 {
                     MessageBox.Show(res_man.GetString("the_offset_humid_should_be_between", cul));
                     return;
                 }
             }
-            if (!dev.writeOffset(tmpOff, tmpHum))
+            if (!dev.writeOffset(offsetTemp, offsetHumid))
             {
                 MessageBox.Show(res_man.GetString("setting_calib_fail", cul));
                 return;
@@ -299,7 +299,7 @@ namespace IxreRen
                 lblrefhum.Visible = false;
                 txtactualhum.Visible = false;
                 txtvaluehum.Visible = false;
-                tmpHum = 0;
+                offsetHumid = 0;
             }
         }
 
@@ -307,7 +307,7 @@ namespace IxreRen
         {
             if (txtvaluehum.Text == "")
             {
-                tmpHum = 0;
+                offsetHumid = 0;
             }
             else
             {
@@ -321,8 +321,8 @@ namespace IxreRen
                     {
                         txtactualhum.Text = txtactualhum.Text.Replace(",", ".");
                     }
-                    tmpHum = Math.Round(Double.Parse(txtvaluehum.Text, NumberStyles.Any, CultureInfo.InvariantCulture) - Double.Parse(txtactualhum.Text, NumberStyles.Any, CultureInfo.InvariantCulture), 1);
-                    lbloffsethum.Text = tmpHum.ToString();
+                    offsetHumid = Math.Round(Double.Parse(txtvaluehum.Text, NumberStyles.Any, CultureInfo.InvariantCulture) - Double.Parse(txtactualhum.Text, NumberStyles.Any, CultureInfo.InvariantCulture), 1);
+                    lbloffsethum.Text = offsetHumid.ToString();
                     lblofhum.Text = res_man.GetString("offset", cul);
                 }
                 catch (Exception) { }
@@ -346,21 +346,21 @@ namespace IxreRen
                     {
                         txtValuetemp.Text = txtValuetemp.Text.Replace(",", ".");
                     }
-                    hasRef = Double.TryParse(txtValuetemp.Text.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out tmpRef);
+                    hasRef = Double.TryParse(txtValuetemp.Text.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out refTemp);
                 }
                 if (hasRef)
                 {
-                    tmpRef = Math.Round(mFunction.ExchangeC2F(tmpRef), 1);
+                    refTemp = Math.Round(mFunction.ExchangeC2F(refTemp), 1);
                     // Setting the text fires txtValuetemp_TextChanged before txtActualtemp is
                     // converted. The offset is therefore recomputed below from the converted values.
-                    txtValuetemp.Text = tmpRef.ToString(CultureInfo.InvariantCulture);
+                    txtValuetemp.Text = refTemp.ToString(CultureInfo.InvariantCulture);
                 }
                 // dev.actualTemp stays in °C. Only the displayed copy is converted.
                 txtActualtemp.Text = Math.Round(mFunction.ExchangeC2F(dev.actualTemp), 1).ToString(CultureInfo.InvariantCulture);
                 if (hasRef)
                 {
-                    tmpOff = Math.Round(tmpRef - mFunction.ExchangeC2F(dev.actualTemp), 1);
-                    lblOffsettemp.Text = tmpOff.ToString();
+                    offsetTemp = Math.Round(refTemp - mFunction.ExchangeC2F(dev.actualTemp), 1);
+                    lblOffsettemp.Text = offsetTemp.ToString();
                 }
             }
             else
@@ -372,20 +372,20 @@ namespace IxreRen
                     {
                         txtValuetemp.Text = txtValuetemp.Text.Replace(",", ".");
                     }
-                    hasRef = Double.TryParse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out tmpRef);
+                    hasRef = Double.TryParse(txtValuetemp.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out refTemp);
                 }
                 if (hasRef)
                 {
-                    tmpRef = Math.Round(mFunction.ExchangeF2C(tmpRef), 1);
-                    txtValuetemp.Text = tmpRef.ToString(CultureInfo.InvariantCulture);
+                    refTemp = Math.Round(mFunction.ExchangeF2C(refTemp), 1);
+                    txtValuetemp.Text = refTemp.ToString(CultureInfo.InvariantCulture);
                 }
                 // The actual reading is shown again from the device's own °C value rather than
                 // converted back, so no rounding is lost.
                 txtActualtemp.Text = dev.actualTemp.ToString(CultureInfo.InvariantCulture);
                 if (hasRef)
                 {
-                    tmpOff = Math.Round(tmpRef - dev.actualTemp, 1);
-                    lblOffsettemp.Text = tmpOff.ToString();
+                    offsetTemp = Math.Round(refTemp - dev.actualTemp, 1);
+                    lblOffsettemp.Text = offsetTemp.ToString();
                 }
             }
             lbloftemp.Text = res_man.GetString("offset", cul);

@@ -163,8 +163,8 @@ namespace IxreRen
         {
             if (mFunction.checkPass)
             {
-                Calibration frmReadLogger = new Calibration();
-                frmReadLogger.ShowDialog();
+                Calibration frmCalib = new Calibration();
+                frmCalib.ShowDialog();
             }
         }
         private void generalInfomationToolStripMenuItem_Click(object sender, EventArgs e)
@@ -342,8 +342,8 @@ namespace IxreRen
             }
             else
             {
-                Calibration frmReadLogger = new Calibration();
-                frmReadLogger.ShowDialog();
+                Calibration frmCalib = new Calibration();
+                frmCalib.ShowDialog();
             }
         }
         public void btnOpen_Click(object sender, EventArgs e)
