@@ -1604,7 +1604,7 @@ namespace IxreRen
             return false;
         }
 
-        public bool ReadFatoryOffset()
+        public bool ReadFactoryOffset()
         {
             try
             {

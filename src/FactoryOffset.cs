@@ -13,7 +13,7 @@ namespace IxreRen
         }
 
         /// <summary>
-        /// The offsets are whole tenths, one byte each on the logger. ReadFatoryOffset gives the
+        /// The offsets are whole tenths, one byte each on the logger. ReadFactoryOffset gives the
         /// raw bytes, so 251 is shown as -5.
         /// </summary>
         private void FactoryOffset_Load(object sender, EventArgs e)
@@ -36,7 +36,7 @@ namespace IxreRen
                 Close();
                 return;
             }
-            if (!dev.ReadFatoryOffset())
+            if (!dev.ReadFactoryOffset())
             {
                 MessageBox.Show(frmMain.res_man.GetString("read_factory_offset_fail", frmMain.cul));
                 Close();

@@ -126,7 +126,7 @@ namespace IxreRen.Tests
             Assert.Equal(new[] { "Setting successful." }, Ui.Messages);
 
             var dev = new Device();
-            Assert.True(dev.ReadFatoryOffset());
+            Assert.True(dev.ReadFactoryOffset());
             Assert.Equal(251, dev.factoryOffsetT);
             Assert.Equal(12, dev.factoryOffsetH);
             Ui.Run(() =>
