@@ -30,7 +30,7 @@ namespace IxreRen
             this.readLoggerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.generalInfomationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.calibrationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.writeSeialNumberToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeSerialNumberToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.factoryOffsetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.realTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -139,7 +139,7 @@ namespace IxreRen
             this.exitToolStripMenuItem2.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
             this.exitToolStripMenuItem2.Size = new System.Drawing.Size(181, 26);
             this.exitToolStripMenuItem2.Text = "&Exit";
-            this.exitToolStripMenuItem2.Click += new System.EventHandler(this.closeToolStripMenuItem2_Click);
+            this.exitToolStripMenuItem2.Click += new System.EventHandler(this.exitToolStripMenuItem2_Click);
             // 
             // loggerToolStripMenuItem
             // 
@@ -149,7 +149,7 @@ namespace IxreRen
             this.readLoggerToolStripMenuItem,
             this.generalInfomationToolStripMenuItem,
             this.calibrationToolStripMenuItem,
-            this.writeSeialNumberToolStripMenuItem,
+            this.writeSerialNumberToolStripMenuItem,
             this.factoryOffsetToolStripMenuItem});
             this.loggerToolStripMenuItem.MergeAction = System.Windows.Forms.MergeAction.Replace;
             this.loggerToolStripMenuItem.MergeIndex = 2;
@@ -201,12 +201,12 @@ namespace IxreRen
             this.calibrationToolStripMenuItem.Text = "Ca&libration";
             this.calibrationToolStripMenuItem.Click += new System.EventHandler(this.calibrationToolStripMenuItem_Click);
             // 
-            // writeSeialNumberToolStripMenuItem
+            // writeSerialNumberToolStripMenuItem
             // 
-            this.writeSeialNumberToolStripMenuItem.Name = "writeSeialNumberToolStripMenuItem";
-            this.writeSeialNumberToolStripMenuItem.Size = new System.Drawing.Size(266, 26);
-            this.writeSeialNumberToolStripMenuItem.Text = "Write Seial Number";
-            this.writeSeialNumberToolStripMenuItem.Click += new System.EventHandler(this.writeSerialNumberToolStripMenuItem_Click);
+            this.writeSerialNumberToolStripMenuItem.Name = "writeSerialNumberToolStripMenuItem";
+            this.writeSerialNumberToolStripMenuItem.Size = new System.Drawing.Size(266, 26);
+            this.writeSerialNumberToolStripMenuItem.Text = "Write Seial Number";
+            this.writeSerialNumberToolStripMenuItem.Click += new System.EventHandler(this.writeSerialNumberToolStripMenuItem_Click);
             // 
             // factoryOffsetToolStripMenuItem
             // 
@@ -277,7 +277,7 @@ namespace IxreRen
             this.JapaneseStripMenuItem1.Name = "JapaneseStripMenuItem1";
             this.JapaneseStripMenuItem1.Size = new System.Drawing.Size(152, 26);
             this.JapaneseStripMenuItem1.Text = "Japanese";
-            this.JapaneseStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.JapaneseStripMenuItem1.Click += new System.EventHandler(this.japaneseToolStripMenuItem_Click);
             // 
             // userGuideToolStripMenuItem
             // 
@@ -632,7 +632,7 @@ namespace IxreRen
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripLabel btnRead2;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem writeSeialNumberToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeSerialNumberToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem factoryOffsetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem languagesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem EnglishToolStripMenuItem;

@@ -28,7 +28,7 @@ namespace IxreRen
         List<ToolStripMenuItem> listToolStripMenuItems = new List<ToolStripMenuItem>();
         private void frmMain_Load(object sender, EventArgs e)
         {
-            writeSeialNumberToolStripMenuItem.Visible = seldavexFactory;
+            writeSerialNumberToolStripMenuItem.Visible = seldavexFactory;
             factoryOffsetToolStripMenuItem.Visible = seldavexFactory;
             if (atm == true)
             {
@@ -748,7 +748,7 @@ namespace IxreRen
         {
             btnOpen_Click(sender, e);
         }
-        private void closeToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -784,7 +784,7 @@ namespace IxreRen
             ChangeLanguage("French");
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void japaneseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeLanguage("Japanese");
         }
