@@ -4,8 +4,8 @@ using Xunit;
 namespace IxreRen.Tests
 {
     /// <summary>
-    /// The logger jobs of Device against the stand-in logger (stubs/hidapi), called in the order the
-    /// forms call them: CheckDevice first, then the reads and writes.
+    /// The logger calls of Device against the stand-in logger (stubs/hidapi), made in the order the
+    /// forms make them: CheckDevice first, then the reads and writes.
     /// </summary>
     public class DeviceTests : IDisposable
     {
